@@ -1,0 +1,104 @@
+using ExcelWorkbook1.Dal;
+using ExcelWorkbook1.General.Forms;
+using ExcelWorkbook1.Utils;
+using Microsoft.Office.Interop.Excel;
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ExcelWorkbook1.Controllers
+{
+    public static partial class NominaController
+    {
+        public static void DeleteDeduccionToEmpleado(string clave, string descripcion)
+        {
+            Worksheet empleados = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
+            Microsoft.Office.Interop.Excel.Range useRange = empleados.UsedRange;
+            // The deduction block runs from FirstDeduccion to LastDeduccion across every used row.
+            // Cells[i] on this range walks the header row, so i is a column offset.
+            Microsoft.Office.Interop.Excel.Range temp = useRange.Range[FirstDeduccion + "1", LastDeduccion + useRange.Rows.Count];
+            for (int i = 1; i <= temp.Columns.Count; i++)
+            {
+                if (temp.Columns.Cells[i].Value != null)
+                {
+                    // Matching is by substring, so a description contained in a longer header also
+                    // matches. The code passed in is not used here.
+                    if (temp.Columns.Cells[i].Value.ToString().Contains(descripcion.Trim()))
+                    {
+                        // Each change unprotects the sheet first and protects it again afterwards.
+                        // Protect with every argument missing applies Excel's defaults, not any
+                        // options the sheet had before.
+                        empleados.Unprotect(Missing.Value);
+                        temp.Locked = false;
+                        (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Delete(Type.Missing);
+                        Marshal.ReleaseComObject((temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range));
+                        temp.Locked = true;
+                        empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                    }
+                }
+                else
+                {
+                    // An empty header ends the deduction block. A blank column is inserted there
+                    // so the block keeps its width after a deletion.
+                    empleados.Unprotect(Missing.Value);
+                    temp.Locked = false;
+                    (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
+                    temp.Locked = true;
+                    empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                    break;
+                }
+            }
+        }
+
+        public static void AddDeduccionToEmpleado(string clave, string descripcion)
+        {
+            Worksheet empleados = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
+            Microsoft.Office.Interop.Excel.Range useRange = empleados.UsedRange;
+            Microsoft.Office.Interop.Excel.Range temp = useRange.Range[FirstDeduccion + "1", LastDeduccion + useRange.Rows.Count];
+            for (int i = 1; i <= temp.Columns.Count; i++)
+            {
+                // The new deduction takes the first empty header. If every header is filled,
+                // nothing is added.
+                if (temp.Columns.Cells[i].Value == null)
+                {
+                    empleados.Unprotect(Missing.Value);
+                    temp.Locked = false;
+                    temp.Columns.Cells[i].Value = descripcion;
+                    (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).AddComment(Helper.AgregarCeros(clave));
+                    if (DetalleNomina.from) AddDeduccionTemporalToList(Helper.RangeAddress(temp.Columns.Cells[i]));
+                    // The workbook is saved while the sheet is still unprotected, before
+                    // protection is applied again.
+                    Globals.ThisWorkbook.Save();
+                    temp.Locked = true;
+                    empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Empties the entry rows of NOMINA, from row 7 down to the last used row, in columns A to
+        /// U. Rows 1 to 6 are never touched.
+        /// </summary>
+        public static void VaciarSheetNomina()
+        {
+            Worksheet nomina = (Worksheet)Globals.ThisWorkbook.Worksheets["NOMINA"];
+            Microsoft.Office.Interop.Excel.Range useRange = nomina.UsedRange;
+            nomina.Unprotect(Missing.Value);
+            nomina.UsedRange.Locked = false;
+            int rowCount = useRange.Rows.Count;
+            // With six or fewer used rows there are no entry rows. Without this guard, "A7" to
+            // "U6" would still name a range and clear row 6.
+            if (rowCount - 6 > 0)
+            {
+                Microsoft.Office.Interop.Excel.Range temp = useRange.Range["A7", "U" + rowCount];
+                temp.Value2 = null;
+            }
+            nomina.UsedRange.Locked = true;
+            nomina.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+        }
+    }
+}
