@@ -4,8 +4,6 @@ using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Excel;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using ExcelWorkbook1.General.Forms;
-using ExcelWorkbook1.Reports;
-using ExcelWorkbook1.Busquedas;
 using ExcelWorkbook1.General;
 
 namespace ExcelWorkbook1
@@ -39,6 +37,8 @@ namespace ExcelWorkbook1
             this.btn_Edicion.Click += new System.EventHandler(this.btn_Edicion_Click);
             this.btnDesbloquearEmpleados.Click += new System.EventHandler(this.btnDesbloquearEmpleados_Click);
             this.btnDesbloquearCatalogos.Click += new System.EventHandler(this.btnDesbloquearCatalogos_Click);
+            this.btnConfiguracion.Click += new System.EventHandler(this.btnConfiguracion_Click);
+            this.btnEmpleados.Click += new System.EventHandler(this.btnEmpleados_Click);
             this.Startup += new System.EventHandler(this.Hoja6_Startup);
             this.Shutdown += new System.EventHandler(this.Hoja6_Shutdown);
         }
@@ -65,6 +65,18 @@ namespace ExcelWorkbook1
             // argument differs between the two handlers.
             FormaDesbloqueo fdc = new FormaDesbloqueo("CATALOGOS");
             fdc.ShowDialog();
+        }
+
+        private void btnConfiguracion_Click(object sender, EventArgs e)
+        {
+            Forms.Configuracion configuracion = new Forms.Configuracion();
+            configuracion.ShowDialog();
+        }
+
+        private void btnEmpleados_Click(object sender, EventArgs e)
+        {
+            Forms.Conf_Empleados confEmpleados = new Forms.Conf_Empleados();
+            confEmpleados.ShowDialog();
         }
     }
 }

@@ -4,8 +4,6 @@ using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Excel;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using ExcelWorkbook1.General.Forms;
-using ExcelWorkbook1.Reports;
-using ExcelWorkbook1.Busquedas;
 using ExcelWorkbook1.General;
 
 namespace ExcelWorkbook1

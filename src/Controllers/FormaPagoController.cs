@@ -6,8 +6,6 @@ using ExcelWorkbook1.Properties;
 using ExcelWorkbook1.Utils;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
-using ExcelWorkbook1.Group;
-using ExcelWorkbook1.Pages;
 using Newtonsoft.Json;
 
 namespace ExcelWorkbook1.Controllers

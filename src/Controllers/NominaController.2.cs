@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office.Core;
 using Microsoft.Office.Tools.Excel;
 using ExcelWorkbook1;
 
 using System.Windows.Forms;
 using ExcelWorkbook1.Models;
-using ExcelWorkbook1.Services;
 
 namespace ExcelWorkbook1.Controllers
 {

@@ -1,4 +1,3 @@
-using ExcelWorkbook1.ServicioGestionComprobante;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.Reflection;

@@ -5,13 +5,8 @@ using System.ServiceModel.Channels;
 using System.Runtime.InteropServices;
 
 
-using ExcelWorkbook1.Errors;
-using ExcelWorkbook1.Views;
 
-using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
-using ExcelWorkbook1.Controllers.Sockets;
-using ExcelWorkbook1.Catalogos.Sockets;
 using System.ServiceModel;
 using ExcelWorkbook1.Controllers;
 
@@ -78,7 +73,6 @@ namespace ExcelWorkbook1.Controllers
                         hojaEmpleado.Unprotect();
                         range2.Locked = false;
                         (range2.Columns.Cells[i] as Range).EntireColumn.Delete(Type.Missing);
-                        Marshal.ReleaseComObject(range2.Columns.Cells[i] as Range);
                         range2.Locked = true;
                         hojaEmpleado.Protect();
 

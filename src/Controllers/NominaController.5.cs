@@ -1,4 +1,3 @@
-using ExcelWorkbook1.Dal;
 using ExcelWorkbook1.General.Forms;
 using ExcelWorkbook1.Utils;
 using Microsoft.Office.Interop.Excel;
@@ -34,7 +33,6 @@ namespace ExcelWorkbook1.Controllers
                         empleados.Unprotect(Missing.Value);
                         temp.Locked = false;
                         (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Delete(Type.Missing);
-                        Marshal.ReleaseComObject((temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range));
                         temp.Locked = true;
                         empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     }

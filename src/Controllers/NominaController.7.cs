@@ -1,6 +1,4 @@
 using ExcelWorkbook1.Models;
-using ExcelWorkbook1.Views;
-using Forms = System.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,6 +6,8 @@ using System.Text;
 
 namespace ExcelWorkbook1.Controllers
 {
+    using Forms = System.Windows.Forms;
+
     public static partial class NominaController
     {
         /// <summary>

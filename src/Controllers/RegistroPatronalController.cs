@@ -6,8 +6,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using ExcelWorkbook1.Models;
 using ExcelWorkbook1.Utils;
 using System.Reflection;
-using NomiWeb.com.norvedor.webservice.consultas;
-using ExcelWorkbook1.Errores;
 using Newtonsoft.Json;
 
 namespace ExcelWorkbook1.Controllers

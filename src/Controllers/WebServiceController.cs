@@ -91,7 +91,7 @@ namespace ExcelWorkbook1.Controllers
 
                 if (!string.IsNullOrEmpty(usedRangeConfiguracion.get_Range("E18").Value2 + ""))
                 {
-                    if (!string.IsNullOrEmpty(usedRangeConfiguracion.get_Range("E20").Value2 + ""))
+                    if (string.IsNullOrEmpty(usedRangeConfiguracion.get_Range("E20").Value2 + ""))
                     {
                         objInvoice.folio = usedRangeConfiguracion.get_Range("E18").Value2 + "";
                     }
@@ -448,7 +448,7 @@ namespace ExcelWorkbook1.Controllers
 
                 var fatt = Serializer.DeserializeObject<Comprobante>(xml);
 
-                string strXMLStamp = WebServiceController.Timbrar(typeof(WebServiceController), usr, pwd, strPK12, "", fatt, emp, offsetErroneos);
+                string strXMLStamp = WebServiceController.Timbrar(usr, pwd, strPK12, "", fatt, emp, offsetErroneos);
 
 
 

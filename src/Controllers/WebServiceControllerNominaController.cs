@@ -18,7 +18,7 @@ namespace ExcelWorkbook1.Controllers
     {
         public const string default_endpoint_const = "http://timbrado.example/EmisionTimbrado.svc";
         public const string default_folderName = "Comprobantes_RalmeVio";
-        public static Exc.Worksheet configuracion = (Exc.Worksheet)Globals.ThisWorkbook.Worksheets["NOMINA"];
+        public static Exc.Worksheet configuracion = (Exc.Worksheet)Globals.ThisWorkbook.Worksheets["CONFIGURACION"];
         public static Exc.Range usedRangeConfiguracion = configuracion.UsedRange;
         public static string default_rootDirectory = "";
         internal static Thread t;
@@ -178,7 +178,10 @@ namespace ExcelWorkbook1.Controllers
         static void ShowProgress()
         {
             ProgresoTimbrado timbrado = new ProgresoTimbrado();
-            timbrado.ShowDialog();
+            // Thread.Abort ends this thread inside ShowDialog; under Mono the window of an aborted
+            // thread stays on screen unless it is disposed here.
+            try { timbrado.ShowDialog(); }
+            finally { timbrado.Dispose(); }
         }
     }
 }

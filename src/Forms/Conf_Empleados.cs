@@ -242,7 +242,6 @@ namespace ExcelWorkbook1.Forms
 
                     excelRange.Locked = false;
                     (excelRange.Rows[(filaActiva.Index + 2)] as Excel.Range).EntireRow.Delete();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelRange.Rows[(filaActiva.Index + 2)] as Excel.Range);
                     dgvEmpleados.Rows.RemoveAt(filaActiva.Index);
                     excelRange.Locked = true;
 

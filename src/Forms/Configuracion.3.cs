@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using Microsoft.Office.Interop.Excel;
-using ExcelWorkbook1.Clases;
 
 namespace ExcelWorkbook1.Forms
 {

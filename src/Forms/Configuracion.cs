@@ -2,8 +2,6 @@ using ExcelWorkbook1.Utils;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 using Newtonsoft.Json;
-using NomiWeb.Forms;
-using NomiWeb.Utils;
 using System;
 using System.Windows.Forms;
 

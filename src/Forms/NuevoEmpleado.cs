@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using ExcelWorkbook1.Models;
 using Newtonsoft.Json.Linq;
 
@@ -476,9 +477,142 @@ namespace ExcelWorkbook1.Forms
             }
         }
 
+        /// <summary>
+        /// Each combo lists the EmpleadoKeyValue items of its CATALOGOS block and shows their
+        /// Descripcion. Periodicity uses the same block as ConfiguracionNomina, so the text stored
+        /// here is the one the payroll capture filters by.
+        /// </summary>
+        private void LlenarCombos()
+        {
+            combo_Departamento.Items.AddRange(Utils.Helper.GetCombo("A", "B", 3, false).ToArray());
+            combo_Puesto.Items.AddRange(Utils.Helper.GetCombo("F", "G", 3, false).ToArray());
+            combo_Periodicidad.Items.AddRange(Utils.Helper.GetCombo("K", "J", 2, false).ToArray());
+            combo_BancoDePago.Items.AddRange(Utils.Helper.GetCombo("L", "M", 3, true).ToArray());
+            combo_TipoRegimen.Items.AddRange(Utils.Helper.GetCombo("N", "O", 3, false).ToArray());
+            combo_RiesgoTrabajo.Items.AddRange(Utils.Helper.GetCombo("P", "Q", 3, false).ToArray());
+            combo_TipoContrato.Items.AddRange(Utils.Helper.GetCombo("R", "S", 3, false).ToArray());
+            combo_Jornada.Items.AddRange(Utils.Helper.GetCombo("T", "U", 3, false).ToArray());
+            comboCondicionPago.Items.AddRange(Utils.Helper.GetCombo("V", "W", 3, false).ToArray());
+            comboRegistroPatronal.Items.AddRange(Utils.Helper.GetCombo("AM", "AN", 3, false).ToArray());
+            // The payment form's Clave is its "forma de pago" (AW), which is what column AI keeps,
+            // and its alias (AV) is shown.
+            comboFormaPago.Items.AddRange(Utils.Helper.GetCombo("AW", "AV", 3, false).ToArray());
+        }
 
+        private void txt_RFC_TextChanged(object sender, EventArgs e)
+        {
+            // Four letters, the birth date as YYMMDD and a three-character homoclave.
+            esValidoRFC = Regex.IsMatch(txt_RFC.Text, "^[A-ZÑ&]{4}[0-9]{6}[A-Z0-9]{3}$");
+            lbl_RFCValido.Visible = !esValidoRFC;
+        }
 
+        private void txt_CURP_TextChanged(object sender, EventArgs e)
+        {
+            // Eighteen characters: four letters, YYMMDD, sex H or M, five letters and two check
+            // characters.
+            esValidoCURP = Regex.IsMatch(txt_CURP.Text, "^[A-Z]{4}[0-9]{6}[HM][A-Z]{5}[A-Z0-9][0-9]$");
+            lbl_CURPValido.Visible = !esValidoCURP;
+        }
 
+        private void txt_NSS_TextChanged(object sender, EventArgs e)
+        {
+            nssValido = Regex.IsMatch(txt_NSS.Text, "^[0-9]{11}$");
+            lbl_NSSValido.Visible = !nssValido;
+        }
 
+        private void comboFormaPago_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            formaPagoValido = comboFormaPago.SelectedIndex >= 0;
+            lbl_FormaPagoValido.Visible = !formaPagoValido;
+        }
+
+        private void checkBoxFechaIngresoVisible_CheckedChanged(object sender, EventArgs e)
+        {
+            date_FechaIngreso.Visible = checkBoxFechaIngresoVisible.Checked;
+            lbl_FechaIngreso.Visible = checkBoxFechaIngresoVisible.Checked;
+        }
+
+        private void btn_GuardarRegistro_Click(object sender, EventArgs e)
+        {
+            if (esValidoRFC && esValidoCURP && nssValido && formaPagoValido && txt_NoEmpleado.Text != "" && txt_Nombre.Text != ""
+                && combo_TipoRegimen.SelectedItem != null && combo_Periodicidad.SelectedItem != null && comboCondicionPago.SelectedItem != null)
+            {
+                // A new employee takes the first row with an empty CLAVE. An edited one goes back
+                // to its own row, filaActivaPosicion + 1, since row 1 holds the headers.
+                int fila = filaActivaPosicion + 1;
+                if (esNuevo)
+                {
+                    fila = 2;
+                    while (empleado.Range["A" + fila].Value2 != null) fila++;
+                }
+
+                empleado.Unprotect();
+                empleado.Range["A" + fila].Value2 = txt_NoEmpleado.Text;
+                empleado.Range["B" + fila].Value2 = txt_Nombre.Text;
+                empleado.Range["C" + fila].Value2 = txt_NSS.Text;
+                empleado.Range["D" + fila].Value2 = txt_RFC.Text;
+                empleado.Range["E" + fila].Value2 = txt_CURP.Text;
+                EscribirConClave("F" + fila, combo_TipoRegimen);
+                empleado.Range["G" + fila].Value2 = combo_Departamento.Text;
+                empleado.Range["H" + fila].Value2 = combo_Puesto.Text;
+                // Without a hire date the cell is left empty.
+                empleado.Range["I" + fila].Value = checkBoxFechaIngresoVisible.Checked ? (object)date_FechaIngreso.Value.Date : null;
+                empleado.Range["J" + fila].Value2 = txt_SD.Text;
+                empleado.Range["K" + fila].Value2 = txt_SDI.Text;
+                empleado.Range["L" + fila].Value2 = combo_Periodicidad.Text;
+                empleado.Range["M" + fila].Value2 = combo_TipoContrato.Text;
+                empleado.Range["N" + fila].Value2 = combo_Jornada.Text;
+                EscribirConClave("O" + fila, combo_RiesgoTrabajo);
+                EscribirConClave("Q" + fila, combo_BancoDePago);
+                empleado.Range["R" + fila].Value2 = txt_Clabe.Text;
+                empleado.Range["S" + fila].Value2 = txt_NoCuenta.Text;
+                empleado.Range["T" + fila].Value2 = txtCP.Text;
+                empleado.Range["U" + fila].Value2 = txtPais.Text;
+                empleado.Range["V" + fila].Value2 = txtEstado.Text;
+                empleado.Range["W" + fila].Value2 = txtMunicipio.Text;
+                empleado.Range["X" + fila].Value2 = txtColonia.Text;
+                empleado.Range["Y" + fila].Value2 = txtCalle.Text;
+                empleado.Range["Z" + fila].Value2 = txtNoExterior.Text;
+                empleado.Range["AA" + fila].Value2 = txtNoInterior.Text;
+                empleado.Range["AB" + fila].Value2 = txtReferencia.Text;
+                empleado.Range["AC" + fila].Value2 = txtLocalidad.Text;
+                empleado.Range["AG" + fila].Value2 = (comboRegistroPatronal.SelectedItem as EmpleadoKeyValue)?.Clave;
+                empleado.Range["AH" + fila].Value2 = comboCondicionPago.Text;
+                // AI:AL copy forma de pago, método, cuenta and descripción of the chosen payment
+                // form, whose row in AV:AZ follows from its place in the combo. Appending "" keeps
+                // them text, as GetEmpleado reads them.
+                int filaFormaPago = comboFormaPago.SelectedIndex + 3;
+                empleado.Range["AI" + fila].Value2 = catalogosHoja.Range["AW" + filaFormaPago].Value2 + "";
+                empleado.Range["AJ" + fila].Value2 = catalogosHoja.Range["AX" + filaFormaPago].Value2 + "";
+                empleado.Range["AK" + fila].Value2 = catalogosHoja.Range["AY" + filaFormaPago].Value2 + "";
+                empleado.Range["AL" + fila].Value2 = catalogosHoja.Range["AZ" + filaFormaPago].Value2 + "";
+                empleado.Protect();
+                Globals.ThisWorkbook.Save();
+
+                new Conf_Empleados().PopulateGrid(Dgv, false);
+                Close();
+            }
+            else
+            {
+                MessageBox.Show("Llene los campos marcados con *; RFC, CURP y NSS deben ser válidos y debe elegir una forma de pago", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        /// <summary>
+        /// Writes the chosen item's Descripcion as the value and its Clave as the cell's comment,
+        /// the way GetEmpleado reads regime, job risk and bank.
+        /// </summary>
+        private void EscribirConClave(string celda, ComboBox combo)
+        {
+            Excel.Range rango = empleado.Range[celda];
+            rango.ClearComments();
+            rango.Value2 = combo.Text;
+            if (combo.SelectedItem != null) rango.AddComment(((EmpleadoKeyValue)combo.SelectedItem).Clave);
+        }
+
+        private void btn_Cancelar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ClassNominaWeb;
 using Microsoft.Office.Interop.Excel;
 using System.Reflection;
 

@@ -1,5 +1,4 @@
 using ExcelWorkbook1.Models;
-using ExcelWorkbook1.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,6 +19,11 @@ namespace ExcelWorkbook1.General.Forms
         /// that takes an EmpleadoNominaModel overwrites the employee seen by all open forms.
         /// </summary>
         public static EmpleadoNominaModel empleadoGlobal;
+        /// <summary>
+        /// True while the form was opened from the payroll capture; concepts activated then are
+        /// listed as temporary in CATALOGOS AS/AT.
+        /// </summary>
+        public static bool from;
 
         private IContainer components = null;
 

@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ExcelHost;
+using Microsoft.Office.Interop.Excel;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ExcelWorkbook1.Tests
+{
+    /// <summary>
+    /// Starts the program as a user does: a fresh copy of the workbook document (src/ExcelWorkbook1.xml)
+    /// opened in the Excel host stand-in with the ExcelWorkbook1.dll beside the tests, its window shown.
+    /// </summary>
+    public static class TestHost
+    {
+        private static Host current;
+
+        public static Host Open()
+        {
+            current?.Close();
+            current?.Dispose();
+            Ui.Reset();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string workbook = Path.Combine(Path.GetTempPath(), "ExcelWorkbook1-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.Copy(Path.Combine(dir, "ExcelWorkbook1.xml"), workbook);
+            current = Host.Open(workbook, Path.Combine(dir, "ExcelWorkbook1.dll"));
+            current.Show();
+            Application.DoEvents();
+            return current;
+        }
+
+        /// <summary>Brings the sheet's tab forward and clicks its button showing that text; the dialogs
+        /// it opens are answered by what was queued with Ui.Then.</summary>
+        public static void Press(this Host host, string sheet, string text)
+        {
+            var button = host.FindButton(sheet, text);
+            Assert.NotNull(button);
+            var page = (TabPage)button.Parent.Parent;
+            ((TabControl)page.Parent).SelectedTab = page;
+            button.PerformClick();
+        }
+
+        /// <summary>The sheet as saved in the workbook file (the open one is host.Sheet(name)).</summary>
+        public static Worksheet Saved(this Host host, string sheet) => Host.ReadSaved(host.WorkbookPath, sheet);
+    }
+}
