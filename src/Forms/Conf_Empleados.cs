@@ -107,7 +107,7 @@ namespace ExcelWorkbook1.Forms
 
             // Resetting DataSource first makes the grid drop the old columns before the new table
             // binds.
-            grid.DataSource = typeof(Array);
+            grid.DataSource = null;
             grid.DataSource = dataTable;
             grid.Refresh();
 

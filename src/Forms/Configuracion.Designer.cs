@@ -1026,7 +1026,7 @@ namespace ExcelWorkbook1.Forms
             // 
             // tbClaveDepartamentos
             // 
-            this.tbClaveDepartamentos.Location = new System.Drawing.Point(54, 22);
+            this.tbClaveDepartamentos.Location = new System.Drawing.Point(55, 22);
             this.tbClaveDepartamentos.Name = "tbClaveDepartamentos";
             this.tbClaveDepartamentos.Size = new System.Drawing.Size(100, 20);
             this.tbClaveDepartamentos.TabIndex = 1;
@@ -1034,14 +1034,14 @@ namespace ExcelWorkbook1.Forms
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(170, 25);
+            this.label12.Location = new System.Drawing.Point(175, 25);
             this.label12.Name = "label12";
             this.label12.TabIndex = 2;
             this.label12.Text = "Nombre";
             // 
             // tbNombreDepartamento
             // 
-            this.tbNombreDepartamento.Location = new System.Drawing.Point(218, 22);
+            this.tbNombreDepartamento.Location = new System.Drawing.Point(230, 22);
             this.tbNombreDepartamento.Name = "tbNombreDepartamento";
             this.tbNombreDepartamento.Size = new System.Drawing.Size(300, 20);
             this.tbNombreDepartamento.TabIndex = 3;
@@ -1141,7 +1141,7 @@ namespace ExcelWorkbook1.Forms
             // 
             // tbClavePuesto
             // 
-            this.tbClavePuesto.Location = new System.Drawing.Point(54, 22);
+            this.tbClavePuesto.Location = new System.Drawing.Point(55, 22);
             this.tbClavePuesto.Name = "tbClavePuesto";
             this.tbClavePuesto.Size = new System.Drawing.Size(80, 20);
             this.tbClavePuesto.TabIndex = 1;
@@ -1156,15 +1156,15 @@ namespace ExcelWorkbook1.Forms
             // 
             // tbDescripcionPuesto
             // 
-            this.tbDescripcionPuesto.Location = new System.Drawing.Point(228, 22);
+            this.tbDescripcionPuesto.Location = new System.Drawing.Point(225, 22);
             this.tbDescripcionPuesto.Name = "tbDescripcionPuesto";
-            this.tbDescripcionPuesto.Size = new System.Drawing.Size(170, 20);
+            this.tbDescripcionPuesto.Size = new System.Drawing.Size(150, 20);
             this.tbDescripcionPuesto.TabIndex = 3;
             // 
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(414, 25);
+            this.label16.Location = new System.Drawing.Point(390, 25);
             this.label16.Name = "label16";
             this.label16.TabIndex = 4;
             this.label16.Text = "Departamento";
@@ -1173,9 +1173,9 @@ namespace ExcelWorkbook1.Forms
             // 
             this.cmbDepartamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDepartamento.FormattingEnabled = true;
-            this.cmbDepartamento.Location = new System.Drawing.Point(498, 21);
+            this.cmbDepartamento.Location = new System.Drawing.Point(478, 21);
             this.cmbDepartamento.Name = "cmbDepartamento";
-            this.cmbDepartamento.Size = new System.Drawing.Size(150, 21);
+            this.cmbDepartamento.Size = new System.Drawing.Size(120, 21);
             this.cmbDepartamento.TabIndex = 5;
             // 
             // btnGuardarPuesto
@@ -1420,7 +1420,7 @@ namespace ExcelWorkbook1.Forms
             // 
             // txtRegistroPatronal
             // 
-            this.txtRegistroPatronal.Location = new System.Drawing.Point(126, 22);
+            this.txtRegistroPatronal.Location = new System.Drawing.Point(125, 22);
             this.txtRegistroPatronal.Name = "txtRegistroPatronal";
             this.txtRegistroPatronal.Size = new System.Drawing.Size(150, 20);
             this.txtRegistroPatronal.TabIndex = 1;
@@ -1428,14 +1428,14 @@ namespace ExcelWorkbook1.Forms
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(292, 25);
+            this.label41.Location = new System.Drawing.Point(295, 25);
             this.label41.Name = "label41";
             this.label41.TabIndex = 2;
             this.label41.Text = "Alias";
             // 
             // txtRegistroPatronalAlias
             // 
-            this.txtRegistroPatronalAlias.Location = new System.Drawing.Point(334, 22);
+            this.txtRegistroPatronalAlias.Location = new System.Drawing.Point(335, 22);
             this.txtRegistroPatronalAlias.Name = "txtRegistroPatronalAlias";
             this.txtRegistroPatronalAlias.Size = new System.Drawing.Size(200, 20);
             this.txtRegistroPatronalAlias.TabIndex = 3;

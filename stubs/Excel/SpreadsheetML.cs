@@ -116,12 +116,13 @@ namespace Microsoft.Office.Interop.Excel
 
         private static XElement Sheet(Worksheet ws, Dictionary<string, (bool locked, bool date)> formats)
         {
-            var rows = ws.cells.Keys.Select(k => (int)(k >> 16)).Concat(ws.heights.Keys).Distinct().OrderBy(r => r);
+            var cells = ws.cells.Where(p => p.Value.Saved).Select(p => p.Key).ToList();
+            var rows = cells.Select(k => (int)(k >> 16)).Concat(ws.heights.Keys).Distinct().OrderBy(r => r);
             return new XElement(ss + "Worksheet", new XAttribute(ss + "Name", ws.Name),
                 ws.ProtectContents ? new XAttribute(ss + "Protected", "1") : null,
                 new XElement(ss + "Table", ws.columns, rows.Select(r => new XElement(ss + "Row", new XAttribute(ss + "Index", r),
                     ws.heights.TryGetValue(r, out var h) ? new[] { new XAttribute(ss + "AutoFitHeight", "0"), new XAttribute(ss + "Height", h.ToString(CultureInfo.InvariantCulture)) } : null,
-                    ws.cells.Where(p => p.Key >> 16 == r).Select(p => (int)(p.Key & 0xFFFF)).OrderBy(c => c).Select(c => WriteCell(ws, r, c, formats))))),
+                    cells.Where(k => k >> 16 == r).Select(k => (int)(k & 0xFFFF)).OrderBy(c => c).Select(c => WriteCell(ws, r, c, formats))))),
                 new XElement(x + "WorksheetOptions",
                     new XElement(x + "CodeName", ws.CodeName),
                     new XElement(x + "ProtectContents", ws.ProtectContents ? "True" : "False"),

@@ -19,6 +19,8 @@ namespace Microsoft.Office.Interop.Excel
         internal string Comment, Link, Style;
 
         internal bool HasContent => Value != null || Formula != null || Comment != null;
+
+        internal bool Saved => HasContent || Link != null || !Locked || IsDate || Style != null;
     }
 
     public class Worksheet

@@ -13,7 +13,7 @@ namespace ExcelWorkbook1.Tests
             Assert.Equal(new[] { "ThisWorkbook", "Hoja1", "Hoja2", "Hoja6", "Hoja7" }, host.Started.Select(o => o.GetType().Name));
             foreach (var texto in new[] { "Finalizar Nómina y Timbrar", "Catálogo de Empleados", "Ver Carpeta de Archivos", "Regenerar Nómina" })
                 Assert.NotNull(host.FindButton("NOMINA", texto));
-            foreach (var texto in new[] { "Edición", "Desbloquear Empleados", "Desbloquear Catálogos" })
+            foreach (var texto in new[] { "Edición", "Desbloquear Empleados", "Desbloquear Catálogos", "Configuración", "Empleados" })
                 Assert.NotNull(host.FindButton("MENU", texto));
         }
 

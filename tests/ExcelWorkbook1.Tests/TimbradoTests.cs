@@ -38,11 +38,13 @@ namespace ExcelWorkbook1.Tests
         public void RegenerarNominaEscribeLosTotalesDeLosEmpleadosMarcados()
         {
             var host = Abrir();
-            Ui.Then(form =>
+            // Clicked from the dialog's own loop: Mono fires no timer tick while one runs, so the
+            // message that this click opens is answered only once the answer to the dialog returns.
+            Ui.Then(form => form.BeginInvoke((Action)(() =>
             {
                 Ui.Find<Button>(form, "bnt_CapturarNomina").PerformClick();
                 Capturar(form);
-            });
+            })));
             Ui.Answer();
             host.Press("NOMINA", "Regenerar Nómina");
             Assert.Equal("   Llenar toda la información", Ui.Messages.Single());

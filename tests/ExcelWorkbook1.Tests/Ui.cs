@@ -11,13 +11,15 @@ namespace ExcelWorkbook1.Tests
 {
     /// <summary>
     /// Answers the program's modal dialogs (ShowDialog, MessageBox) as a person would: a WinForms timer,
-    /// which keeps firing inside the dialog's own message loop, gives the newest visible modal form not
-    /// yet handled to the next queued action. A dialog left unanswered for 30 s is closed and reported.
+    /// which keeps firing inside the dialog's own message loop, hands the newest visible modal form not
+    /// yet handled to the next queued action, run from that loop (so a dialog it opens is answered too). A dialog left waiting for 30 s with nothing running on it
+    /// is closed and reported by Done.
     /// </summary>
     public static class Ui
     {
         private static readonly Queue<Action<Form>> actions = new Queue<Action<Form>>();
         private static readonly List<Form> handled = new List<Form>();
+        private static readonly List<Form> running = new List<Form>();
         private static readonly List<string> errors = new List<string>();
         private static Timer timer;
         private static Thread timerThread;
@@ -82,25 +84,34 @@ namespace ExcelWorkbook1.Tests
 
         private static void Tick(object sender, EventArgs e)
         {
-            var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
-            if (form == null || actions.Count == 0)
+            var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (form != null && !handled.Contains(form) && actions.Count > 0)
             {
-                waitingSince = form == null ? DateTime.MaxValue : waitingSince == DateTime.MaxValue ? DateTime.Now : waitingSince;
-                if (DateTime.Now - waitingSince < TimeSpan.FromSeconds(30)) return;
-                errors.Add("Diálogo sin respuesta: " + Text(form));
+                var act = actions.Dequeue();
+                waitingSince = DateTime.MaxValue;
                 handled.Add(form);
-                form.Close();
+                running.Add(form);
+                form.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        act(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        errors.Add(ex.ToString());
+                        form.Close();
+                    }
+                    running.Remove(form);
+                }));
                 return;
             }
-            waitingSince = DateTime.MaxValue;
-            handled.Add(form);
-            try
+            if (form == null || running.Contains(form)) waitingSince = DateTime.MaxValue;
+            else if (waitingSince == DateTime.MaxValue) waitingSince = DateTime.Now;
+            else if (DateTime.Now - waitingSince > TimeSpan.FromSeconds(30))
             {
-                actions.Dequeue()(form);
-            }
-            catch (Exception ex)
-            {
-                errors.Add(ex.ToString());
+                errors.Add("Diálogo sin respuesta: " + Text(form));
+                waitingSince = DateTime.MaxValue;
                 form.Close();
             }
         }
