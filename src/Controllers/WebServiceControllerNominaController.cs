@@ -178,9 +178,11 @@ namespace ExcelWorkbook1.Controllers
         static void ShowProgress()
         {
             ProgresoTimbrado timbrado = new ProgresoTimbrado();
-            // Thread.Abort ends this thread inside ShowDialog; under Mono the window of an aborted
-            // thread stays on screen unless it is disposed here.
-            try { timbrado.ShowDialog(); }
+            // Thread.Abort ends this thread inside its message loop. Under Mono a dialog would
+            // disable the windows of every thread and the abort would leave them disabled, and the
+            // window of an aborted thread stays on screen: so it runs as this thread's own window
+            // and is disposed here.
+            try { Application.Run(timbrado); }
             finally { timbrado.Dispose(); }
         }
     }

@@ -198,6 +198,14 @@ namespace ExcelWorkbook1.Forms
 
         private void tbBuscarEmpleado_TextChanged(object sender, EventArgs e)
         {
+            // Mono no deja ocultar la fila de la posición actual aunque el enlace esté suspendido,
+            // así que la posición pasa antes a la primera fila que coincide.
+            var primeraFila = dgvEmpleados.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[1].Value.ToString().ToUpper().StartsWith(tbBuscarEmpleado.Text.ToUpper()));
+            if (primeraFila != null)
+            {
+                primeraFila.Visible = true;
+                dgvEmpleados.CurrentCell = primeraFila.Cells[1];
+            }
             foreach (DataGridViewRow row in dgvEmpleados.Rows)
             {
                 // Filters on column 1, the first sheet column when there is no checkbox. The match

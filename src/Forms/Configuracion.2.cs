@@ -586,7 +586,7 @@ namespace ExcelWorkbook1.Forms {
                 DialogResult dr = MessageBox.Show("Borrar " + this.dgvRegistroPatronal.Rows[filaRegistroPatronalActiva].Cells[0].Value.ToString() + " ?", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.OK)
                 {
-                    this.dgvRegistroPatronal.Rows.RemoveAt(this.filaRegistroPatronalActiva);
+                    ((DataRowView)this.dgvRegistroPatronal.Rows[this.filaRegistroPatronalActiva].DataBoundItem).Delete();
                     this.btnActualizarRegistroPatronal.PerformClick();
                 }
             }
@@ -604,7 +604,7 @@ namespace ExcelWorkbook1.Forms {
                 DialogResult dr = MessageBox.Show("Borrar " + this.dgvDepartamentos.Rows[filaDepartamentoActiva].Cells[0].Value.ToString() + " ?", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.OK)
                 {
-                    this.dgvDepartamentos.Rows.RemoveAt(this.filaDepartamentoActiva);
+                    ((DataRowView)this.dgvDepartamentos.Rows[this.filaDepartamentoActiva].DataBoundItem).Delete();
                     this.btnActualizarDptos.PerformClick();
                     FillDepartamentosParaDdl();
                 }
@@ -621,7 +621,7 @@ namespace ExcelWorkbook1.Forms {
                 DialogResult dr = MessageBox.Show("Borrar " + this.dgvPuestos.Rows[filaPuestoActiva].Cells[0].Value.ToString() + " ?", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.OK)
                 {
-                    this.dgvPuestos.Rows.RemoveAt(this.filaPuestoActiva);
+                    ((DataRowView)this.dgvPuestos.Rows[this.filaPuestoActiva].DataBoundItem).Delete();
                     this.btnActualizarPuesto.PerformClick();
                 }
             }
@@ -736,7 +736,7 @@ namespace ExcelWorkbook1.Forms {
                 DialogResult dr = MessageBox.Show("Borrar " + this.dgvFormasDePago.Rows[filaFormaPagoActiva].Cells[0].Value.ToString() + " ?", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.OK)
                 {
-                    this.dgvFormasDePago.Rows.RemoveAt(this.filaFormaPagoActiva);
+                    ((DataRowView)this.dgvFormasDePago.Rows[this.filaFormaPagoActiva].DataBoundItem).Delete();
                     this.btnGuardarCambiosFormaPago.PerformClick();
                 }
             }

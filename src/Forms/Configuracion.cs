@@ -56,7 +56,7 @@ namespace ExcelWorkbook1.Forms
 
             //Folio
             tbSerie.Text = range.Range["E17"].Value2 + "";
-            if (range.Range["E18"].Value2 != null && range.Range["E18"].Value2 != "")
+            if (range.Range["E18"].Value2 != null && range.Range["E18"].Value2 + "" != "")
             {
                 nudFolioInicio.Value = decimal.Parse(range.Range["E18"].Value2.ToString());
                 folioInicio = int.Parse(nudFolioInicio.Value.ToString());

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using ExcelWorkbook1.Controllers;
 using ExcelWorkbook1.General.Forms;
@@ -79,6 +80,10 @@ namespace ExcelWorkbook1.Forms
             checkbox.Location = new System.Drawing.Point(10, 5);
             checkbox.CheckedChanged += new EventHandler(checkbox_CheckedChanged);
             //OCULTAR EMPLEADOS CUYA PERIODICIDAD DE PAGO SEA DIFERENTE A LA ESCOGIDA
+            // Mono no deja ocultar la fila de la posición actual aunque el enlace esté suspendido,
+            // así que la posición pasa antes a la primera fila de la periodicidad escogida.
+            var primeraFila = grid_Nomina.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["PERIODICIDAD PAGO"].Value.ToString() == (combo_Periodicidad.SelectedItem as EmpleadoKeyValue).Descripcion);
+            if (primeraFila != null) grid_Nomina.CurrentCell = primeraFila.Cells[0];
             foreach (DataGridViewRow row in grid_Nomina.Rows)
             {
                 // Hiding a bound row that the CurrencyManager holds as current raises an

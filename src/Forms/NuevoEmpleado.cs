@@ -549,7 +549,9 @@ namespace ExcelWorkbook1.Forms
                 empleado.Unprotect();
                 empleado.Range["A" + fila].Value2 = txt_NoEmpleado.Text;
                 empleado.Range["B" + fila].Value2 = txt_Nombre.Text;
-                empleado.Range["C" + fila].Value2 = txt_NSS.Text;
+                // A leading apostrophe keeps digits as text, so leading zeros and long numbers stay
+                // as typed and GetEmpleado reads them as strings.
+                empleado.Range["C" + fila].Value2 = "'" + txt_NSS.Text;
                 empleado.Range["D" + fila].Value2 = txt_RFC.Text;
                 empleado.Range["E" + fila].Value2 = txt_CURP.Text;
                 EscribirConClave("F" + fila, combo_TipoRegimen);
@@ -564,9 +566,9 @@ namespace ExcelWorkbook1.Forms
                 empleado.Range["N" + fila].Value2 = combo_Jornada.Text;
                 EscribirConClave("O" + fila, combo_RiesgoTrabajo);
                 EscribirConClave("Q" + fila, combo_BancoDePago);
-                empleado.Range["R" + fila].Value2 = txt_Clabe.Text;
-                empleado.Range["S" + fila].Value2 = txt_NoCuenta.Text;
-                empleado.Range["T" + fila].Value2 = txtCP.Text;
+                empleado.Range["R" + fila].Value2 = "'" + txt_Clabe.Text;
+                empleado.Range["S" + fila].Value2 = "'" + txt_NoCuenta.Text;
+                empleado.Range["T" + fila].Value2 = "'" + txtCP.Text;
                 empleado.Range["U" + fila].Value2 = txtPais.Text;
                 empleado.Range["V" + fila].Value2 = txtEstado.Text;
                 empleado.Range["W" + fila].Value2 = txtMunicipio.Text;
@@ -579,13 +581,12 @@ namespace ExcelWorkbook1.Forms
                 empleado.Range["AG" + fila].Value2 = (comboRegistroPatronal.SelectedItem as EmpleadoKeyValue)?.Clave;
                 empleado.Range["AH" + fila].Value2 = comboCondicionPago.Text;
                 // AI:AL copy forma de pago, método, cuenta and descripción of the chosen payment
-                // form, whose row in AV:AZ follows from its place in the combo. Appending "" keeps
-                // them text, as GetEmpleado reads them.
+                // form, whose row in AV:AZ follows from its place in the combo, all four as text.
                 int filaFormaPago = comboFormaPago.SelectedIndex + 3;
-                empleado.Range["AI" + fila].Value2 = catalogosHoja.Range["AW" + filaFormaPago].Value2 + "";
-                empleado.Range["AJ" + fila].Value2 = catalogosHoja.Range["AX" + filaFormaPago].Value2 + "";
-                empleado.Range["AK" + fila].Value2 = catalogosHoja.Range["AY" + filaFormaPago].Value2 + "";
-                empleado.Range["AL" + fila].Value2 = catalogosHoja.Range["AZ" + filaFormaPago].Value2 + "";
+                empleado.Range["AI" + fila].Value2 = "'" + catalogosHoja.Range["AW" + filaFormaPago].Value2;
+                empleado.Range["AJ" + fila].Value2 = "'" + catalogosHoja.Range["AX" + filaFormaPago].Value2;
+                empleado.Range["AK" + fila].Value2 = "'" + catalogosHoja.Range["AY" + filaFormaPago].Value2;
+                empleado.Range["AL" + fila].Value2 = "'" + catalogosHoja.Range["AZ" + filaFormaPago].Value2;
                 empleado.Protect();
                 Globals.ThisWorkbook.Save();
 

@@ -8,7 +8,6 @@ using ExcelWorkbook1.Forms;
 using Microsoft.Office.Interop.Excel;
 using Xunit;
 using Button = System.Windows.Forms.Button;
-using CheckBox = System.Windows.Forms.CheckBox;
 using TextBox = System.Windows.Forms.TextBox;
 
 namespace ExcelWorkbook1.Tests
@@ -26,7 +25,6 @@ namespace ExcelWorkbook1.Tests
             var host = Abrir();
             Ui.Then(form =>
             {
-                System.IO.File.WriteAllText("/tmp/emp/stack.txt", Environment.StackTrace);
                 var grid = Ui.Find<DataGridView>(form, "dgvEmpleados");
                 Assert.Equal(new[] { "Ana López", "Luis Pérez" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NOMBRE"].Value));
                 Assert.Equal(new[] { "NOMBRE", "NSS", "RFC", "CURP", "DEPARTAMENTO", "PUESTO", "FECHA_INGRESO", "PERIODICIDAD PAGO" },
@@ -34,11 +32,11 @@ namespace ExcelWorkbook1.Tests
                 Ui.Find<TextBox>(form, "tbBuscarEmpleado").Text = "lu";
                 Assert.Equal(new[] { false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
                 Ui.Find<Button>(form, "btn_EditarExistente").PerformClick();
+                Assert.Equal("Selecciona un registro", Ui.Messages.Single());
                 form.Close();
             });
             Ui.Answer();
             host.Press("MENU", "Empleados");
-            Assert.Equal("Selecciona un registro", Ui.Messages.Single());
             Ui.Done();
         }
 
@@ -67,16 +65,16 @@ namespace ExcelWorkbook1.Tests
                 Ui.Click(form, "   Guardar");
                 Ui.Find<TextBox>(form, "txt_CURP").Text = "RUEV900303MDFZVV01";
                 Ui.Click(form, "   Guardar");
+                Assert.Equal(2, Ui.Messages.Count);
             });
             Ui.Answer();
             Ui.Answer();
             host.Press("MENU", "Empleados");
-            Assert.Equal(2, Ui.Messages.Count);
             Ui.Done();
 
             var hoja = host.Sheet("EMPLEADOS");
-            Assert.Equal(new object[] { "7", "Eva Ruiz", "12345678901", "RUEV900303AB3", "Quincenal", "Contado" },
-                new[] { "A4", "B4", "C4", "D4", "L4", "AH4" }.Select(c => hoja.Range[c].Value2));
+            Assert.Equal(new object[] { 7d, "Eva Ruiz", "12345678901", "RUEV900303AB3", "Quincenal", "Contado", "002180701234567891" },
+                new[] { "A4", "B4", "C4", "D4", "L4", "AH4", "R4" }.Select(c => hoja.Range[c].Value2));
             Assert.Equal(new DateTime(2016, 5, 2), hoja.Range["I4"].Value);
             Assert.True(hoja.ProtectContents);
             Assert.Equal("Eva Ruiz", host.Saved("EMPLEADOS").Range["B4"].Value2);
@@ -130,6 +128,7 @@ namespace ExcelWorkbook1.Tests
             Ui.Then(form =>
             {
                 Ui.Find<Button>(form, "btn_Borrar").PerformClick();
+                Assert.Equal("Ningun empleado está seleccionado", Ui.Messages[0]);
                 var grid = Ui.Find<DataGridView>(form, "dgvEmpleados");
                 Clic(grid, 0);
                 Ui.Find<Button>(form, "btn_Borrar").PerformClick();
@@ -139,11 +138,10 @@ namespace ExcelWorkbook1.Tests
             Ui.Answer();
             Ui.Answer("Yes");
             host.Press("MENU", "Empleados");
-            Assert.Equal("Ningun empleado está seleccionado", Ui.Messages[0]);
             Ui.Done();
 
             var hoja = host.Sheet("EMPLEADOS");
-            Assert.Equal(new object[] { "2", "Luis Pérez", null }, new[] { "A2", "B2", "A3" }.Select(c => hoja.Range[c].Value2));
+            Assert.Equal(new[] { "2", "Luis Pérez", "" }, new[] { "A2", "B2", "A3" }.Select(c => (string)hoja.Range[c].Text));
         }
 
         [Fact]
@@ -164,7 +162,7 @@ namespace ExcelWorkbook1.Tests
             });
 
             var hoja = host.Sheet("EMPLEADOS");
-            Assert.Equal(new object[] { "8000", 300d, "950", null }, new[] { "BA2", "EP2", "EQ2", "BA3" }.Select(c => hoja.Range[c].Value2));
+            Assert.Equal(new object[] { 8000d, 300d, 950d, 6000d }, new[] { "BA2", "EP2", "EQ2", "BA3" }.Select(c => hoja.Range[c].Value2));
         }
 
         [Fact]
@@ -174,11 +172,11 @@ namespace ExcelWorkbook1.Tests
             Ui.Then(form =>
             {
                 Ui.Find<Button>(form, "btn_Incidencias").PerformClick();
+                Assert.Equal("Seleccione un registro", Ui.Messages.Single());
                 form.Close();
             });
             Ui.Answer();
             host.Press("MENU", "Empleados");
-            Assert.Equal("Seleccione un registro", Ui.Messages.Single());
             Ui.Done();
         }
 
@@ -244,6 +242,8 @@ namespace ExcelWorkbook1.Tests
             {
                 Ui.Find<TextBox>(form, "txtDiasIncapacidad").Text = "3";
                 Elegir(form, "comboTipoIncapacidad", "Enfermedad en general");
+                Ui.Click(form, "    Agregar");
+                Assert.True(form.Visible);
                 Ui.Find<TextBox>(form, "txtDescuento").Text = "150";
                 Ui.Click(form, "    Agregar");
             });
@@ -258,12 +258,15 @@ namespace ExcelWorkbook1.Tests
             Ui.Then(form =>
             {
                 Capturar(form);
+                Ui.Find<Button>(form, "btn_IncidenciasTemporales").PerformClick();
+                Assert.Equal("Seleccione un registro", Ui.Messages.Single());
                 Clic(Ui.Find<DataGridView>(form, "grid_Nomina"), 0);
                 Ui.Find<Button>(form, "btn_IncidenciasTemporales").PerformClick();
                 Assert.Equal("BB1", host.Sheet("CATALOGOS").Range["AS2"].Value2);
                 Capturar(form);
                 form.Close();
             });
+            Ui.Answer();
             Ui.Then(form =>
             {
                 Ui.Find<Button>(form, "btn_AgregarPercepcion").PerformClick();
@@ -302,10 +305,6 @@ namespace ExcelWorkbook1.Tests
         private static Host Abrir()
         {
             var host = TestHost.Open();
-            // VSTO gives each document its own AppDomain; here the controllers' CATALOGOS statics are
-            // taken again from this workbook.
-            typeof(PercepcionController).TypeInitializer.Invoke(null, null);
-            typeof(DeduccionController).TypeInitializer.Invoke(null, null);
             var hoja = host.Sheet("EMPLEADOS");
             var filas = new[] {
                 new object[] { "1", "Ana López", "LOPA800101AB1", "LOPA800101HDFPNN09", "Sueldos y Salarios", "2", "Clase I", "1", 7500 },
@@ -343,7 +342,7 @@ namespace ExcelWorkbook1.Tests
         {
             var grid = form.Controls.OfType<DataGridView>().Single();
             Clic(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == concepto).Index);
-            Ui.Click(form, "    Activar");
+            Ui.Find<Button>(form, "btActivar").PerformClick();
         };
 
         /// <summary>A person's click on a grid row: the row selected and CellClick raised.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ExcelHost;
 using Microsoft.Office.Interop.Excel;
@@ -22,6 +23,7 @@ namespace ExcelWorkbook1.Tests
             current?.Close();
             current?.Dispose();
             Ui.Reset();
+            if (current != null) Reiniciar();
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string workbook = Path.Combine(Path.GetTempPath(), "ExcelWorkbook1-" + Guid.NewGuid().ToString("N") + ".xml");
             File.Copy(Path.Combine(dir, "ExcelWorkbook1.xml"), workbook);
@@ -29,6 +31,20 @@ namespace ExcelWorkbook1.Tests
             current.Show();
             Application.DoEvents();
             return current;
+        }
+
+        /// <summary>VSTO gives each document its own AppDomain: before another copy opens, the customization's
+        /// static fields (but Globals, which the new document sets) go back to their initial values.</summary>
+        private static void Reiniciar()
+        {
+            foreach (var tipo in typeof(ThisWorkbook).Assembly.GetTypes())
+            {
+                if (tipo.Name == "Globals" || tipo.IsGenericTypeDefinition) continue;
+                foreach (var campo in tipo.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!campo.IsLiteral && !campo.IsInitOnly)
+                        campo.SetValue(null, campo.FieldType.IsValueType ? Activator.CreateInstance(campo.FieldType) : null);
+                tipo.TypeInitializer?.Invoke(null, null);
+            }
         }
 
         /// <summary>Brings the sheet's tab forward and clicks its button showing that text; the dialogs
