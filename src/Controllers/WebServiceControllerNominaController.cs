@@ -63,7 +63,9 @@ namespace ExcelWorkbook1.Controllers
                 Stopwatch stopWatch = new Stopwatch();
                 stopWatch.Start();
 
-                EmitirTimbrarCFDIWCFResponse res = client.EmitirTimbrarCFDIWCF(request);
+                // Made from a pool thread: under Mono the call can post its completion to this
+                // thread's WinForms context while this thread waits for it, and then it never returns.
+                EmitirTimbrarCFDIWCFResponse res = System.Threading.Tasks.Task.Run(() => client.EmitirTimbrarCFDIWCF(request)).GetAwaiter().GetResult();
 
                 stopWatch.Stop();
                 TimeSpan ts = stopWatch.Elapsed;
@@ -178,11 +180,12 @@ namespace ExcelWorkbook1.Controllers
         static void ShowProgress()
         {
             ProgresoTimbrado timbrado = new ProgresoTimbrado();
-            // Thread.Abort ends this thread inside its message loop. Under Mono a dialog would
-            // disable the windows of every thread and the abort would leave them disabled, and the
-            // window of an aborted thread stays on screen: so it runs as this thread's own window
-            // and is disposed here.
-            try { Application.Run(timbrado); }
+            // Thread.Abort ends this thread inside its message loop. Under Mono a dialog disables
+            // the windows of every thread and the abort leaves them disabled, and the window of an
+            // aborted thread stays on screen: so it is shown modeless on this thread's own loop and
+            // disposed here.
+            timbrado.Show();
+            try { Application.Run(); }
             finally { timbrado.Dispose(); }
         }
     }

@@ -54,6 +54,7 @@ namespace Timbrado
                 }
                 catch (Exception)
                 {
+                    // Stop closed the listener.
                     return;
                 }
 
@@ -186,8 +187,6 @@ namespace Timbrado
             respuesta.StatusCode = estado;
             respuesta.ContentType = "text/xml; charset=utf-8";
             respuesta.ContentLength64 = bytes.Length;
-            // One request per connection: Mono's client stalls now and then on a kept-alive one.
-            respuesta.KeepAlive = false;
             respuesta.OutputStream.Write(bytes, 0, bytes.Length);
             respuesta.Close();
         }
