@@ -255,9 +255,8 @@ namespace ExcelWorkbook1.Tests
         }
 
         /// <summary>
-        /// CONFIGURACION as a user completes it. VSTO gives each document its own AppDomain, while the
-        /// tests open every workbook in one: the statics WebServiceController took from the first
-        /// workbook are taken again from this one, and the download folder set as on opening.
+        /// CONFIGURACION as a user completes it, and the download folder set as on opening (TestHost
+        /// already gives each workbook fresh statics, as VSTO's per-document AppDomain does).
         /// </summary>
         private void Configurar(Host host, string password, object folioActual)
         {
@@ -271,7 +270,6 @@ namespace ExcelWorkbook1.Tests
                 ("E14", "88.36"), ("E15", "88.36"), ("E17", "A"), ("E18", "100"), ("E20", folioActual) })
                 Poner(hoja, celda, valor);
             hoja.Protect();
-            typeof(WebServiceController).TypeInitializer.Invoke(null, null);
             WebServiceController.default_rootDirectory = carpeta;
         }
 
