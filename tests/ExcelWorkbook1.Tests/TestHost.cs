@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ExcelHost;
@@ -56,6 +57,20 @@ namespace ExcelWorkbook1.Tests
             var page = (TabPage)button.Parent.Parent;
             ((TabControl)page.Parent).SelectedTab = page;
             button.PerformClick();
+        }
+
+        /// <summary>Brings the sheet's tab forward and types the text into that cell of its grid, as a user
+        /// does; false when the host refuses to edit the cell.</summary>
+        public static bool TypeInto(this Host host, string sheet, int row, int column, string text)
+        {
+            var page = host.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().First(p => p.Text == sheet);
+            ((TabControl)page.Parent).SelectedTab = page;
+            var grid = page.Controls.OfType<DataGridView>().Single();
+            grid.CurrentCell = grid[column, row - 1];
+            if (!grid.BeginEdit(false)) return false;
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            return grid.EndEdit();
         }
 
         /// <summary>The sheet as saved in the workbook file (the open one is host.Sheet(name)).</summary>
