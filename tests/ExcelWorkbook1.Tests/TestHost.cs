@@ -69,7 +69,6 @@ namespace ExcelWorkbook1.Tests
             grid.CurrentCell = grid[column, row - 1];
             if (!grid.BeginEdit(false)) return false;
             grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
             return grid.EndEdit();
         }
 
