@@ -207,7 +207,7 @@ namespace ExcelWorkbook1.Controllers
 
                 // Every added "other" deduction gets clave "004", so several rows can share it and
                 // are told apart only by description.
-                rangePercepciones.get_Range("AB" + (lastRow + 1).ToString()).Value2 = "004";
+                rangePercepciones.get_Range("AB" + (lastRow + 1).ToString()).Value2 = "'004";
                 rangePercepciones.get_Range("AC" + (lastRow + 1).ToString()).Value2 = descripcion;
                 rangePercepciones.get_Range("AD" + (lastRow + 1).ToString()).Value2 =
                                                 StatusPercepcionDeduccion.ACTIVO.ToString();

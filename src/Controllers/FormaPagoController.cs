@@ -69,7 +69,7 @@ namespace ExcelWorkbook1.Controllers
                             rangoFPago.Cells[i, 1].Value2 = item.Alias;
                             rangoFPago.Cells[i, 2].Value2 = item.FormaPago;
                             rangoFPago.Cells[i, 3].Value2 = item.MetodoPago;
-                            rangoFPago.Cells[i, 4].Value2 = item.NoCuentaPago;
+                            rangoFPago.Cells[i, 4].Value2 = "'" + item.NoCuentaPago;
                             rangoFPago.Cells[i, 5].Value2 = item.DescripcionPago;
 
                             break;
@@ -102,11 +102,11 @@ namespace ExcelWorkbook1.Controllers
             rangoFPago.Locked = false;
             for (int i = 1; i <= rangoFPago.Rows.Count; i++)
             {
-                // Solo se limpian renglones con las cinco columnas llenas
+                // Solo se limpian renglones con las columnas que AddFormaPago pide llenas (la cuenta puede ir vacía)
                 if (rangoFPago.Cells[i, 1].Value2 != null && rangoFPago.Cells[i, 2].Value2 != null && rangoFPago.Cells[i, 3].Value2 != null
-                    && rangoFPago.Cells[i, 4].Value2 != null && rangoFPago.Cells[i, 5].Value2 != null
+                    && rangoFPago.Cells[i, 5].Value2 != null
                     && rangoFPago.Cells[i, 1].Value2.ToString() != "" && rangoFPago.Cells[i, 2].Value2.ToString() != ""
-                    && rangoFPago.Cells[i, 3].Value2.ToString() != "" && rangoFPago.Cells[i, 4].Value2.ToString() != ""
+                    && rangoFPago.Cells[i, 3].Value2.ToString() != ""
                     && rangoFPago.Cells[i, 5].Value2.ToString() != "")
                 {
                     rangoFPago.Cells[i, 1].Value2 = "";
@@ -127,7 +127,7 @@ namespace ExcelWorkbook1.Controllers
                     rangoFPago.Cells[i, 1].Value2 = tablaFormasPago.Rows[i - 1].ItemArray[0].ToString();
                     rangoFPago.Cells[i, 2].Value2 = tablaFormasPago.Rows[i - 1].ItemArray[1].ToString();
                     rangoFPago.Cells[i, 3].Value2 = tablaFormasPago.Rows[i - 1].ItemArray[2].ToString();
-                    rangoFPago.Cells[i, 4].Value2 = tablaFormasPago.Rows[i - 1].ItemArray[3].ToString();
+                    rangoFPago.Cells[i, 4].Value2 = "'" + tablaFormasPago.Rows[i - 1].ItemArray[3].ToString();
                     rangoFPago.Cells[i, 5].Value2 = tablaFormasPago.Rows[i - 1].ItemArray[4].ToString();
                 }
             }

@@ -305,7 +305,7 @@ namespace ExcelWorkbook1.Controllers
                 }
                 emptyRow++;
 
-                lastUsedRow.Range["Y" + (emptyRow + 1)].Value2 = "016";
+                lastUsedRow.Range["Y" + (emptyRow + 1)].Value2 = "'016";
                 lastUsedRow.Range["Z" + (emptyRow + 1)].Value2 = descripcion;
                 lastUsedRow.Range["AA" + (emptyRow + 1)].Value2 = StatusPercepcionDeduccion.ACTIVO.ToString();
                 // The new concept is added to the employees before the save, so both changes are

@@ -46,7 +46,7 @@ namespace ExcelWorkbook1.Forms {
     
     
     /* DATOS DE DOMICILIO FISCAL */
-    configRange.Range["B8"].Value = this.tbCP.Text;
+    configRange.Range["B8"].Value = "'" + this.tbCP.Text;
     configRange.Range["B9"].Value = this.tbPais.Text;
     configRange.Range["B10"].Value = this.tbEstado.Text;
     configRange.Range["B11"].Value = this.tbMunicipio.Text;
@@ -56,7 +56,7 @@ namespace ExcelWorkbook1.Forms {
     configRange.Range["B15"].Value = this.tbNoInterior.Text;
     
     /*DATOS DE EXPEDICION*/
-    configRange.Range["B17"].Value = this.tbCPExpedicion.Text;
+    configRange.Range["B17"].Value = "'" + this.tbCPExpedicion.Text;
     configRange.Range["B18"].Value = this.tbPaisExpedicion.Text;
     configRange.Range["B19"].Value = this.tbEstadoExpedicion.Text;
     configRange.Range["B20"].Value = this.tbMunicipioExpedicion.Text;

@@ -45,7 +45,7 @@ namespace ExcelWorkbook1.Tests
                 Ui.Answer();
                 Ui.Click(form, "Cambiar URL");
                 Assert.True(Ui.Find<TextBox>(form, "tbUrl").Enabled);
-                foreach (var caja in datos) Ui.Find<TextBox>(form, caja).Text = caja + "1";
+                foreach (var caja in datos) Ui.Find<TextBox>(form, caja).Text = Dato(caja);
                 Ui.Find<NumericUpDown>(form, "nudFolioInicio").Value = 500;
                 Ui.Answer();
                 Ui.Click(form, "Guardar");
@@ -58,7 +58,7 @@ namespace ExcelWorkbook1.Tests
 
             Assert.Equal(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("tbPassword1")), hoja.Range["E4"].Value2);
             Assert.Null(hoja.Range["E20"].Value2);
-            Assert.Equal("tbRFC1", host.Saved("CONFIGURACION").Range["B2"].Value2);
+            Assert.Equal(new[] { "tbRFC1", "06600" }, new[] { "B2", "B8" }.Select(c => host.Saved("CONFIGURACION").Range[c].Value2));
             string[] vistos = null;
             Ui.Then(form =>
             {
@@ -68,8 +68,10 @@ namespace ExcelWorkbook1.Tests
             });
             host.Press("MENU", "Configuración");
             Ui.Done();
-            Assert.Equal(datos.Select(caja => caja + "1"), vistos);
+            Assert.Equal(datos.Select(Dato), vistos);
         }
+
+        private static string Dato(string caja) => caja == "tbCP" ? "06600" : caja + "1";
 
         [Fact]
         public void CopiaElDomicilioFiscalAlDeExpedicionSinGuardarlo()
@@ -184,30 +186,31 @@ namespace ExcelWorkbook1.Tests
                 Assert.Equal(Enum.GetValues(typeof(DescripcionConcepto)).Cast<DescripcionConcepto>().Select(WebServiceController.DescripcionParser),
                     descripcion.Items.Cast<string>());
                 foreach (var (caja, texto) in new[] { ("txtAliasFormaPago", "Cheque"), ("txtFormaPago", "Pago en una sola exhibición"),
-                    ("txtMetodoPago", "Cheque nominativo"), ("txtNoCuentaPago", "5678") })
+                    ("txtMetodoPago", "Cheque nominativo"), ("txtNoCuentaPago", "") })
                     Ui.Find<TextBox>(form, caja).Text = texto;
                 Ui.Answer();
                 Boton(form, "btnGuardarFormaPago");
                 descripcion.SelectedIndex = 1;
                 Boton(form, "btnGuardarFormaPago");
-                Assert.Equal(new[] { "Cheque", "Pago en una sola exhibición", "Cheque nominativo", "5678", "Aguinaldo" },
+                Assert.Equal(new[] { "Cheque", "Pago en una sola exhibición", "Cheque nominativo", "", "Aguinaldo" },
                     new[] { "AV4", "AW4", "AX4", "AY4", "AZ4" }.Select(c => hoja.Range[c].Text));
 
                 Editar(grid, 1, 2, "");
                 Ui.Answer();
                 Boton(form, "btnGuardarCambiosFormaPago");
                 Editar(grid, 1, 2, "Cheque certificado");
+                Editar(grid, 0, 3, "0123456789");
                 Boton(form, "btnGuardarCambiosFormaPago");
-                Assert.Equal("Cheque certificado", hoja.Range["AX4"].Text);
+                Assert.Equal(new[] { "Cheque certificado", "0123456789" }, new[] { "AX4", "AY3" }.Select(c => hoja.Range[c].Text));
 
-                Clic(grid, 0);
+                Clic(grid, 1);
                 Ui.Answer();
                 Boton(form, "btnBorrarFormaPago");
-                Assert.Equal(new[] { "Cheque", "" }, new[] { "AV3", "AV4" }.Select(c => hoja.Range[c].Text));
+                Assert.Equal(new[] { "Transferencia", "0123456789", "", "" }, new[] { "AV3", "AY3", "AV4", "AX4" }.Select(c => hoja.Range[c].Text));
                 form.Close();
             });
             host.Press("MENU", "Configuración");
-            Assert.Equal(new[] { "No debes dejar campos vacíos", "Información faltante", "Borrar Transferencia ?" }, Ui.Messages);
+            Assert.Equal(new[] { "No debes dejar campos vacíos", "Información faltante", "Borrar Cheque ?" }, Ui.Messages);
             Ui.Done();
         }
 
@@ -215,8 +218,8 @@ namespace ExcelWorkbook1.Tests
         /// EMPLEADOS with its code as comment; deactivating takes the column away again, keeping the block
         /// width; an "other" needs a description and gets the fixed code.</summary>
         [Theory]
-        [InlineData("dgvPercepciones", "btnGuardarPercepcion", "btDesactivarPercepcion", "btAgregarOtroPercepcion", "dgvCatalogoPercepciones", "BB", "16")]
-        [InlineData("dgvDeducciones", "button2", "btnDesactivarDeduccion", "btnAgregarOtroDeduccion", "dgvCatalogoDeducciones", "ER", "4")]
+        [InlineData("dgvPercepciones", "btnGuardarPercepcion", "btDesactivarPercepcion", "btAgregarOtroPercepcion", "dgvCatalogoPercepciones", "BB", "016")]
+        [InlineData("dgvDeducciones", "button2", "btnDesactivarDeduccion", "btnAgregarOtroDeduccion", "dgvCatalogoDeducciones", "ER", "004")]
         public void ConceptoSeActivaSeDesactivaYSeAgregaOtro(string rejilla, string activar, string desactivar, string otro, string rejillaCatalogo, string columna, string claveOtro)
         {
             var host = TestHost.Open();
@@ -258,7 +261,7 @@ namespace ExcelWorkbook1.Tests
                 Boton(form, otro);
                 Assert.Equal(new[] { claveOtro, "Otro concepto", "ACTIVO" }, grid.Rows[activos].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
                 Assert.Equal("Otro concepto", empleados.Range[columna + "1"].Value2);
-                Assert.Equal(claveOtro.PadLeft(3, '0'), empleados.Range[columna + "1"].Comment.Text());
+                Assert.Equal(claveOtro, empleados.Range[columna + "1"].Comment.Text());
                 form.Close();
             });
             host.Press("MENU", "Configuración");
@@ -293,7 +296,7 @@ namespace ExcelWorkbook1.Tests
             Ui.Answer();
             PercepcionController.AddOtraPercepcion("Bono");
             Ui.Done();
-            Assert.Equal(new[] { "9", "Calidad", "3", "16", "Bono", "003" }, new[] { "A4", "B4", "A5", "Y4", "Z4", "Y5" }.Select(c => hoja.Range[c].Text));
+            Assert.Equal(new[] { "9", "Calidad", "3", "016", "Bono", "003" }, new[] { "A4", "B4", "A5", "Y4", "Z4", "Y5" }.Select(c => hoja.Range[c].Text));
         }
 
         private static void Pestaña(Form form, string pestaña) => Ui.Find<TabControl>(form, "tabControl1").SelectedTab = Ui.Find<TabPage>(form, pestaña);
