@@ -199,13 +199,17 @@ namespace ExcelWorkbook1.Forms
         private void tbBuscarEmpleado_TextChanged(object sender, EventArgs e)
         {
             // Mono no deja ocultar la fila de la posición actual aunque el enlace esté suspendido,
-            // así que la posición pasa antes a la primera fila que coincide.
+            // así que la posición pasa antes a la primera fila que coincide; si ninguna coincide,
+            // la vista de la tabla queda vacía hasta la siguiente búsqueda.
+            var vista = ((DataTable)dgvEmpleados.DataSource).DefaultView;
+            vista.RowFilter = "";
             var primeraFila = dgvEmpleados.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[1].Value.ToString().ToUpper().StartsWith(tbBuscarEmpleado.Text.ToUpper()));
             if (primeraFila != null)
             {
                 primeraFila.Visible = true;
                 dgvEmpleados.CurrentCell = primeraFila.Cells[1];
             }
+            else vista.RowFilter = "1 = 0";
             foreach (DataGridViewRow row in dgvEmpleados.Rows)
             {
                 // Filters on column 1, the first sheet column when there is no checkbox. The match
@@ -250,7 +254,8 @@ namespace ExcelWorkbook1.Forms
 
                     excelRange.Locked = false;
                     (excelRange.Rows[(filaActiva.Index + 2)] as Excel.Range).EntireRow.Delete();
-                    dgvEmpleados.Rows.RemoveAt(filaActiva.Index);
+                    // Bajo Mono, Rows.RemoveAt en una rejilla enlazada quita la última fila; se borra la fila de la tabla.
+                    ((DataRowView)filaActiva.DataBoundItem).Delete();
                     excelRange.Locked = true;
 
                     sheet.Protect();

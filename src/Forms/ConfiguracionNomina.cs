@@ -81,9 +81,11 @@ namespace ExcelWorkbook1.Forms
             checkbox.CheckedChanged += new EventHandler(checkbox_CheckedChanged);
             //OCULTAR EMPLEADOS CUYA PERIODICIDAD DE PAGO SEA DIFERENTE A LA ESCOGIDA
             // Mono no deja ocultar la fila de la posición actual aunque el enlace esté suspendido,
-            // así que la posición pasa antes a la primera fila de la periodicidad escogida.
+            // así que la posición pasa antes a la primera fila de la periodicidad escogida; si no hay
+            // ninguna, la vista de la tabla queda vacía.
             var primeraFila = grid_Nomina.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["PERIODICIDAD PAGO"].Value.ToString() == (combo_Periodicidad.SelectedItem as EmpleadoKeyValue).Descripcion);
             if (primeraFila != null) grid_Nomina.CurrentCell = primeraFila.Cells[0];
+            else ((DataTable)grid_Nomina.DataSource).DefaultView.RowFilter = "1 = 0";
             foreach (DataGridViewRow row in grid_Nomina.Rows)
             {
                 // Hiding a bound row that the CurrencyManager holds as current raises an

@@ -29,8 +29,11 @@ namespace ExcelWorkbook1.Tests
                 Assert.Equal(new[] { "Ana López", "Luis Pérez" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NOMBRE"].Value));
                 Assert.Equal(new[] { "NOMBRE", "NSS", "RFC", "CURP", "DEPARTAMENTO", "PUESTO", "FECHA_INGRESO", "PERIODICIDAD PAGO" },
                     grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
-                Ui.Find<TextBox>(form, "tbBuscarEmpleado").Text = "lu";
-                Assert.Equal(new[] { false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+                foreach (var (busqueda, vistos) in new[] { ("lu", new[] { "Luis Pérez" }), ("zz", new string[0]), ("", new[] { "Ana López", "Luis Pérez" }) })
+                {
+                    Ui.Find<TextBox>(form, "tbBuscarEmpleado").Text = busqueda;
+                    Assert.Equal(vistos, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["NOMBRE"].Value));
+                }
                 Ui.Find<Button>(form, "btn_EditarExistente").PerformClick();
                 Assert.Equal("Selecciona un registro", Ui.Messages.Single());
                 form.Close();
@@ -132,7 +135,7 @@ namespace ExcelWorkbook1.Tests
                 var grid = Ui.Find<DataGridView>(form, "dgvEmpleados");
                 Clic(grid, 0);
                 Ui.Find<Button>(form, "btn_Borrar").PerformClick();
-                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(new[] { "Luis Pérez" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NOMBRE"].Value));
                 form.Close();
             });
             Ui.Answer();
