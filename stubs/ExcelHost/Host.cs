@@ -1,6 +1,7 @@
 // Stand-in for Excel's part, for this project: opens a workbook (SpreadsheetML), loads the
 // customization assembly and starts it as VSTO does, and shows a tab per sheet with its buttons over
 // its cells. A cell can be typed into only where Excel allows it: sheet unprotected, or cell unlocked.
+// Archivo → Guardar (Ctrl+S) saves the workbook; a handler's exception shows its message, as in Excel.
 //   mono ExcelHost.exe <workbook.xml> <path/to/ExcelWorkbook1.dll>
 using System;
 using System.Collections.Generic;
@@ -26,6 +27,8 @@ namespace ExcelHost
         private static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            // As Excel, an exception in a customization's handler shows its message and the window stays open.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "Excel", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Run(Open(args[0], args[1]));
         }
 
@@ -59,6 +62,13 @@ namespace ExcelHost
                 tabs.TabPages.Add(page);
             }
             Controls.Add(tabs);
+            // Excel's File → Save (Ctrl+S): writes the workbook file as the Save() that the code calls.
+            var archivo = new ToolStripMenuItem("Archivo");
+            // ShortcutKeys as a property: Mono's constructor drops its shortcutKeys argument.
+            archivo.DropDownItems.Add(new ToolStripMenuItem("Guardar", null, (sender, e) => workbook.Save()) { ShortcutKeys = Keys.Control | Keys.S });
+            MainMenuStrip = new MenuStrip();
+            MainMenuStrip.Items.Add(archivo);
+            Controls.Add(MainMenuStrip);
             workbook.Activated += ws => tabs.SelectedTab = Page(ws.Name);
             foreach (var item in items)
             {
