@@ -169,7 +169,7 @@ namespace ExcelWorkbook1.Controllers
             // An empty description changes nothing and only shows a message.
             if (!string.IsNullOrEmpty(descripcion))
             {
-                int lastRow = 0;
+                int lastRow = 1;
                 DataTable dt = new DataTable();
                 Range rangePercepciones = catalogos.UsedRange;
 
@@ -198,7 +198,7 @@ namespace ExcelWorkbook1.Controllers
 
                     // lastRow is the range row of the last non-blank entry; range row i is sheet
                     // row i + 1. With entries through range row 5 (sheet row 6), lastRow becomes 6
-                    // and the new entry is written to sheet row 7.
+                    // and the new entry is written to sheet row 7; with no entries, to row 3.
                     lastRow = i;
                     dt.Rows.Add(list.ToArray());
                 }

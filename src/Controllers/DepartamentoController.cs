@@ -67,9 +67,9 @@ namespace ExcelWorkbook1.Controllers
                     rows.Locked = false;
 
 
-                    // The strict < skips the last row of UsedRange, so the new item fills the
-                    // first blank code cell above it; if there is none, nothing is written.
-                    for (int row = 2; row < rows.Rows.Count; row++)
+                    // The new item fills the first blank code cell, at the latest the row below
+                    // UsedRange.
+                    for (int row = 2; row <= rows.Rows.Count + 1; row++)
                     {
                         if (rows.Cells[row, 1].Text == "" || rows.Cells[row, 1].Text == null)
                         {

@@ -60,9 +60,9 @@ namespace ExcelWorkbook1.Controllers
                     Excel.Range rangoFPago = catalogos.UsedRange.Range["AV1", "AZ" + rangoUsado.Rows.Count];
 
                     // Row i of the range is sheet row i, since the range starts at AV1. The loop
-                    // fills the first row from row 2 whose alias is blank, and the save below runs
-                    // whether or not a row was filled.
-                    for (int i = 2; i < rangoUsado.Rows.Count; i++)
+                    // fills the first row from row 2 whose alias is blank, at the latest the row
+                    // below the used range.
+                    for (int i = 2; i <= rangoUsado.Rows.Count + 1; i++)
                     {
                         if (rangoFPago.Cells[i, 1].Text == "" || rangoFPago.Cells[i, 1].Text == null)
                         {

@@ -16,8 +16,8 @@ namespace ExcelWorkbook1.Controllers
             // The sheet is unprotected so the write can succeed, and it is left unprotected and
             // unlocked on return.
             Worksheet depsheet = (Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
-            depsheet.UsedRange.Locked = false;
             ((Worksheet)depsheet).Unprotect(Missing.Value);
+            depsheet.UsedRange.Locked = false;
             
             // Row 1 is skipped and the first empty AS cell from row 2 receives the value, so
             // entries fill in from the top.
@@ -47,8 +47,8 @@ namespace ExcelWorkbook1.Controllers
         public static void AddDeduccionTemporalToList(string range)
         {
             Worksheet depsheet = (Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
-            depsheet.UsedRange.Locked = false;
             ((Worksheet)depsheet).Unprotect(Missing.Value);
+            depsheet.UsedRange.Locked = false;
 
             int i = 2;
             while (true)

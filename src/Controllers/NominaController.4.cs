@@ -59,7 +59,9 @@ namespace ExcelWorkbook1.Controllers
             // columns.
             Range range2 = range.get_Range(FirstPercepcion + "1", LastPercepcion + range.Rows.Count);
 
-            // Each match deletes its whole column, so the next column shifts into the same index.
+            // Each match deletes its whole column, so the next column shifts into the same index,
+            // which is looked at again.
+            int borradas = 0;
             for (int i = 1; i <= range2.Columns.Count; i++)
             {
                 if (range2.Columns.Cells[i].Value != null)
@@ -75,16 +77,19 @@ namespace ExcelWorkbook1.Controllers
                         (range2.Columns.Cells[i] as Range).EntireColumn.Delete(Type.Missing);
                         range2.Locked = true;
                         hojaEmpleado.Protect();
+                        borradas++;
+                        i--;
 
                     }
                 }
                 else
                 {
-                    // The first empty header gets a blank column inserted, and the scan stops
-                    // there.
+                    // The first empty header gets a blank column inserted for each deleted one, and
+                    // the scan stops there.
                     hojaEmpleado.Unprotect();
                     range2.Locked = false;
-                    (range2.Columns.Cells[i] as Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
+                    for (; borradas > 0; borradas--)
+                        (range2.Columns.Cells[i] as Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
                     range2.Locked = true;
                     hojaEmpleado.Protect();
                     break;

@@ -19,6 +19,7 @@ namespace ExcelWorkbook1.Controllers
             // The deduction block runs from FirstDeduccion to LastDeduccion across every used row.
             // Cells[i] on this range walks the header row, so i is a column offset.
             Microsoft.Office.Interop.Excel.Range temp = useRange.Range[FirstDeduccion + "1", LastDeduccion + useRange.Rows.Count];
+            int borradas = 0;
             for (int i = 1; i <= temp.Columns.Count; i++)
             {
                 if (temp.Columns.Cells[i].Value != null)
@@ -35,15 +36,19 @@ namespace ExcelWorkbook1.Controllers
                         (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Delete(Type.Missing);
                         temp.Locked = true;
                         empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                        // The next column shifted into index i, so it is looked at again.
+                        borradas++;
+                        i--;
                     }
                 }
                 else
                 {
                     // An empty header ends the deduction block. A blank column is inserted there
-                    // so the block keeps its width after a deletion.
+                    // for each deleted one, so the block keeps its width.
                     empleados.Unprotect(Missing.Value);
                     temp.Locked = false;
-                    (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
+                    for (; borradas > 0; borradas--)
+                        (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
                     temp.Locked = true;
                     empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     break;

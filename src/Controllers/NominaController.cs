@@ -148,7 +148,7 @@ namespace ExcelWorkbook1.Controllers
                     }
                     if (range.Range[$"AF{row}"].Value2 != null)
                     {
-                        responseModel.DiasTrabajados = int.Parse(range.Range[$"AF{row}"].Value2 + "");
+                        responseModel.DiasTrabajados = decimal.Parse(range.Range[$"AF{row}"].Value2 + "");
                     }
                     if (range.Range[$"AG{row}"].Value2 != null)
                     {
@@ -166,9 +166,9 @@ namespace ExcelWorkbook1.Controllers
                     var dt = percepciones.FirstOrDefault(c => c.Concepto == "Dias trabajados");
                     if (dt != null)
                     {
-                        // The taxed amount of that row holds a day count, not money. int.Parse
-                        // fails if it carries decimals, for example "15.00".
-                        responseModel.DiasTrabajados = int.Parse(dt.ImporteGravado.ToString());
+                        // The taxed amount of that row holds a day count, not money, and may carry
+                        // a half day, for example 7.5.
+                        responseModel.DiasTrabajados = dt.ImporteGravado;
                         percepciones.Remove(dt);
                     }
                     // The earnings total is the sum of taxed amounts plus the sum of exempt

@@ -217,10 +217,12 @@ namespace ExcelWorkbook1.Controllers
         {
             if (!string.IsNullOrEmpty(item.Clave) && !string.IsNullOrEmpty(item.Descripcion))
             {
-                int emptyRow = 1;
+                int emptyRow = 2;
                 DataTable table = new DataTable();
 
                 var lastUsedRow = catalogos.UsedRange;
+                catalogos.Unprotect(Type.Missing);
+                lastUsedRow.Locked = false;
                 int lastRow = lastUsedRow.Rows.Count;
 
                 // Only Y:Z are read here, since the status is not needed to find the next free
@@ -248,7 +250,8 @@ namespace ExcelWorkbook1.Controllers
                     emptyRow = j + 1;
                     table.Rows.Add(Row.ToArray());
                 }
-                // With no data rows emptyRow stays 1, so the write goes to row 2.
+                // With no data rows emptyRow stays 2, so the write goes to row 3, below the
+                // header row.
                 emptyRow++;
 
                 lastUsedRow.Range["Y" + emptyRow].Value2 = item.Clave;
@@ -257,6 +260,8 @@ namespace ExcelWorkbook1.Controllers
                 Globals.ThisWorkbook.Save();
 
                 MessageBox.Show("Guardado exitosamente");
+                lastUsedRow.Locked = true;
+                catalogos.Protect();
             }
             else
             {
@@ -272,7 +277,7 @@ namespace ExcelWorkbook1.Controllers
         {
             if (!string.IsNullOrEmpty(descripcion))
             {
-                int emptyRow = 0;
+                int emptyRow = 1;
                 DataTable table = new DataTable();
 
                 var lastUsedRow = catalogos.UsedRange;
@@ -299,7 +304,7 @@ namespace ExcelWorkbook1.Controllers
                         break;
                     }
                     // With data in j = 2..4, emptyRow is 4. The increment and the +1 below give
-                    // row 6, the same row AddPercepcion would choose.
+                    // row 6, the same row AddPercepcion would choose; with no data, row 3.
                     emptyRow = j;
                     table.Rows.Add(Row.ToArray());
                 }

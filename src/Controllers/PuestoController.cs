@@ -69,10 +69,9 @@ namespace ExcelWorkbook1.Controllers
                     Excel.Range Dr = catalogos.UsedRange.get_Range("F1", "H" + UsedRange.Rows.Count);
 
 
-                    // Scans for the first blank key from range row 2 up to, but not including, the
-                    // last used row; if none is blank, nothing is written yet the workbook is
-                    // still saved.
-                    for (int i = 2; i < Dr.Rows.Count; i++)
+                    // Scans for the first blank key from range row 2 down to the row below the last
+                    // used row, which is always blank, so the new position is always written.
+                    for (int i = 2; i <= Dr.Rows.Count + 1; i++)
                     {
                         if (Dr.Cells[i, 1].Text == "" || Dr.Cells[i, 1].Text == null)
                         {

@@ -72,8 +72,9 @@ namespace ExcelWorkbook1.Controllers
                     var columnDepartamentos = catalogos.UsedRange.Range["AM1", $"AN{rows}"];
 
                     // Because this range starts at AM1, index j maps straight to sheet row j. The
-                    // entry goes into the first row whose key cell is blank.
-                    for (int j = 2;  j < rows; j++)
+                    // entry goes into the first row whose key cell is blank, at the latest the row
+                    // below the used range.
+                    for (int j = 2;  j <= rows + 1; j++)
                     {
                         if (columnDepartamentos.Cells[j, 1].Text == "" || columnDepartamentos.Cells[j, 1].Text == null) 
                         { 

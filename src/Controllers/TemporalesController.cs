@@ -90,11 +90,13 @@ namespace ExcelWorkbook1.Controllers
             Microsoft.Office.Interop.Excel.Range rgn = sheet.UsedRange;
             sheet.Unprotect(Missing.Value);
             rgn.Locked = false;
-            // Updating a cell with no entries is an error; the exception propagates before Locked
-            // is restored and the sheet is reprotected.
+            // Updating a cell with no entries is an error; Locked is restored and the sheet
+            // reprotected before the exception propagates.
             if (rgn.get_Range(rowPercepcion).Value2 == null)
             {
                 // Si esta vacia
+                rgn.Locked = true;
+                sheet.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                 throw new Exception("No existen elementos");
             }
             else

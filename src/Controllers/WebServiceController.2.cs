@@ -75,12 +75,11 @@ namespace ExcelWorkbook1.Controllers
 
                     AgregarPercepcionesyDeduccionesHistoricas(filaactiva, item.Clave, rangoConceptos, rangoConceptos2);
 
-                    // Saves before re-locking, so the workbook on disk holds the sheet
-                    // unprotected.
-                    Globals.ThisWorkbook.Save();
-
                     rangoCasosActivos.Locked = true;
                     Hoja.Protect();
+
+                    // Saves after re-locking, so the workbook on disk holds the sheet protected.
+                    Globals.ThisWorkbook.Save();
                     break;
                 }
                 filaactiva++;

@@ -27,15 +27,17 @@ namespace ExcelWorkbook1.Controllers
 
             int filaEmpleado = 0;
             int r = 0;
-            // The search starts at row 2 to skip the heading row. The first matching key wins.
+            // The search starts at row 2 to skip the heading row. The first matching key wins; an
+            // empty key cell matches nothing, and with no match there is nothing to copy.
             for (r = 2; r <= rng.Rows.Count; r++)
             {
-                if (rng.Range["A" + r].Value.ToString() == clave)
+                if (rng.Range["A" + r].Value + "" == clave)
                 {
                     filaEmpleado = r;
                     break;
                 }
             }
+            if (filaEmpleado == 0) return;
 
             int c = 0;
             for (c = 1; c <= rngDeduccionesHistorico.Columns.Count; c++)

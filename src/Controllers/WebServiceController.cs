@@ -226,15 +226,15 @@ namespace ExcelWorkbook1.Controllers
                         objInvoice.Receptor.Domicilio.localidad = emp.Localidad;
                 }
 
-                // The whole payment is one concept with cantidad 1 and valorUnitario 1, and its
-                // importe equals TotalPercepciones. subTotal is the sum of concept amounts, so it
+                // The whole payment is one concept with cantidad 1, and its valorUnitario and
+                // importe equal TotalPercepciones. subTotal is the sum of concept amounts, so it
                 // equals that total.
                 objInvoice.Conceptos = new ArrayOfComprobanteConceptoConcepto[1];
 
                 objInvoice.Conceptos[0] = new ArrayOfComprobanteConceptoConcepto();
 
                 objInvoice.Conceptos[0].importe = emp.TotalPercepciones;
-                objInvoice.Conceptos[0].valorUnitario = 1;
+                objInvoice.Conceptos[0].valorUnitario = emp.TotalPercepciones;
 
                 if (!string.IsNullOrEmpty(emp.DescripcionPago))
                 {

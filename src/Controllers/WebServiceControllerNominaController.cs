@@ -16,7 +16,7 @@ namespace ExcelWorkbook1.Controllers
 {
     public static partial class WebServiceController
     {
-        public const string default_endpoint_const = "http://timbrado.example/EmisionTimbrado.svc";
+        public const string default_endpoint_const = "https://timbrado.example/EmisionTimbrado.svc";
         public const string default_folderName = "Comprobantes_RalmeVio";
         public static Exc.Worksheet configuracion = (Exc.Worksheet)Globals.ThisWorkbook.Worksheets["CONFIGURACION"];
         public static Exc.Range usedRangeConfiguracion = configuracion.UsedRange;
@@ -31,7 +31,8 @@ namespace ExcelWorkbook1.Controllers
 
             //Crear basic http binding
             BasicHttpBinding binding = new BasicHttpBinding();
-            binding.Security.Mode = BasicHttpSecurityMode.None;
+            // Un endpoint https va cifrado (seguridad de transporte); http solo sin cifrar, como el servicio local.
+            binding.Security.Mode = endpoint.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
             binding.ReceiveTimeout = new TimeSpan(0, 59, 0);
             binding.SendTimeout = new TimeSpan(0, 59, 0);
             binding.MaxReceivedMessageSize = 2147483647;
@@ -106,6 +107,8 @@ namespace ExcelWorkbook1.Controllers
                             NominaController.globalListaNomina[index].UUID = GetUUID(tempPath);
                             File.Copy(tempPath, mesFolder + "\\" + fileName + NominaController.globalListaNomina[index].UUID + ".xml", true);
                             NominaController.globalListaNomina[index].XmlFile = mesFolder + "\\" + fileName + NominaController.globalListaNomina[index].UUID + ".xml";
+                            File.Delete(tempPath);
+                            File.Delete(Path.ChangeExtension(tempPath, ".tmp"));
 
                         }
                         if (result.Type.ToLower() == "pdf")// Guardar el PDF en la carpeta de comprobantes + fecha + UUID  
@@ -116,6 +119,8 @@ namespace ExcelWorkbook1.Controllers
                             File.WriteAllBytes(tempPath2, Convert.FromBase64String(result.ContentB64));
                             NominaController.globalListaNomina[index].PdfFile = mesFolder + "\\" + fileName + NominaController.globalListaNomina[index].UUID + ".pdf";
                             File.Copy(tempPath2, mesFolder + "\\" + fileName + NominaController.globalListaNomina[index].UUID + ".pdf", true);
+                            File.Delete(tempPath2);
+                            File.Delete(Path.ChangeExtension(tempPath2, ".tmp"));
 
 
                         }

@@ -119,7 +119,7 @@ namespace ExcelWorkbook1.Models {
         
         private string numSeguroSocial;
         
-        private int diasTrabajados;
+        private decimal diasTrabajados;
         
         /// <summary>
         /// Amounts use decimal so that cent values add up exactly; for example 0.10 added three
@@ -561,7 +561,7 @@ namespace ExcelWorkbook1.Models {
             }
         }
         
-        public int DiasTrabajados {
+        public decimal DiasTrabajados {
             get {
                 return this.diasTrabajados;
             }

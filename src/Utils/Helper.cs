@@ -142,12 +142,13 @@ namespace ExcelWorkbook1.Utils
             var wsNomina = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["NOMINA"];
             var wsMenu = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["MENU"];
 
-            wsEmpleados.Protect();
-            wsCatalogos.Protect();
-            wsHistorico.Protect();
-            wsNomina.Protect();
-            wsConfiguracion.Protect();
-            wsMenu.Protect();
+            // Excel only lets Locked change on an unprotected sheet.
+            wsEmpleados.Unprotect();
+            wsCatalogos.Unprotect();
+            wsHistorico.Unprotect();
+            wsNomina.Unprotect();
+            wsConfiguracion.Unprotect();
+            wsMenu.Unprotect();
 
             wsEmpleados.UsedRange.Locked = true;
             wsNomina.UsedRange.Locked = true;

@@ -99,7 +99,8 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        /// <summary>Cells start locked; null when the cells differ.</summary>
+        /// <summary>Cells start locked; null when the cells differ. As in Excel, it can't be changed
+        /// while the sheet is protected.</summary>
         public dynamic Locked
         {
             get
@@ -109,6 +110,7 @@ namespace Microsoft.Office.Interop.Excel
             }
             set
             {
+                if (ws.ProtectContents) throw Worksheet.Error("No se puede establecer la propiedad Locked de la clase Range.");
                 bool locked = Convert.ToBoolean(value);
                 foreach (var (r, c) in Positions())
                     if (!locked || ws.Find(r, c) != null) ws.Get(r, c).Locked = locked;

@@ -269,6 +269,29 @@ namespace ExcelWorkbook1.Tests
             Ui.Done();
         }
 
+        /// <summary>Deactivating takes away every EMPLEADOS column that names the concept, side by side
+        /// too, and puts as many blank columns at the block's end; one with no column changes nothing.</summary>
+        [Theory]
+        [InlineData("BB", "BC", true)]
+        [InlineData("ER", "ES", false)]
+        public void DesactivarQuitaCadaColumnaDelConceptoYConservaElBloque(string columna, string siguiente, bool percepcion)
+        {
+            var host = TestHost.Open();
+            var empleados = host.Sheet("EMPLEADOS");
+            empleados.Unprotect();
+            empleados.Range[columna + "1"].Value2 = "Bono";
+            empleados.Range[siguiente + "1"].Value2 = "Bono";
+            empleados.Protect();
+            foreach (var descripcion in new[] { "Vales", "Bono" })
+            {
+                if (percepcion) NominaController.DeletePercepcionToEmpleado("", descripcion);
+                else NominaController.DeleteDeduccionToEmpleado("", descripcion);
+                Assert.Equal("HORAS EXTRA", empleados.Range["HG1"].Value2);
+            }
+            Assert.Null(empleados.Range[columna + "1"].Value2);
+            Assert.Null(empleados.Range[siguiente + "1"].Value2);
+        }
+
         [Fact]
         public void LaClaveUnicaSeBuscaDesdeLaFila1HastaLaPrimeraCeldaVacia()
         {
@@ -297,6 +320,26 @@ namespace ExcelWorkbook1.Tests
             PercepcionController.AddOtraPercepcion("Bono");
             Ui.Done();
             Assert.Equal(new[] { "9", "Calidad", "3", "016", "Bono", "003" }, new[] { "A4", "B4", "A5", "Y4", "Z4", "Y5" }.Select(c => hoja.Range[c].Text));
+
+            int ultima = hoja.UsedRange.Rows.Count;
+            string[] encabezados = { hoja.Range["Y2"].Text, hoja.Range["AB2"].Text };
+            hoja.Unprotect();
+            foreach (var columna in new[] { "A", "F", "AM", "AV" })
+                for (int r = 3; r <= ultima; r++)
+                    if (hoja.Range[columna + r].Value2 == null) hoja.Range[columna + r].Value2 = columna + r;
+            hoja.Range["Y3", "AD" + ultima].Value2 = null;
+            hoja.Protect();
+            DepartamentoController.AddDepartamento(new DepartamentoModel { Clave = "D", Nombre = "Ventas" });
+            PuestoController.AddPuesto(new PuestoModel { Clave = "P", Descripcion = "Vendedor", Departamento = "Ventas" });
+            RegistroPatronalController.AddRegistroPatronal(new DepartamentoModel { Clave = "R", Nombre = "Sucursal" });
+            Assert.True(FormaPagoController.AddFormaPago(new FormaPagoModel { Alias = "F", FormaPago = "01", MetodoPago = "PUE", DescripcionPago = "Efectivo" }));
+            Assert.Equal(new[] { "D", "P", "R", "F" }, new[] { "A", "F", "AM", "AV" }.Select(c => hoja.Range[c + (ultima + 1)].Text));
+            Ui.Answer();
+            PercepcionController.AddOtraPercepcion("Vales");
+            Ui.Answer();
+            DeduccionController.AddOtraDeduccion("Fonacot");
+            Ui.Done();
+            Assert.Equal(encabezados.Concat(new[] { "016", "Vales", "004", "Fonacot" }), new[] { "Y2", "AB2", "Y3", "Z3", "AB3", "AC3" }.Select(c => hoja.Range[c].Text));
         }
 
         private static void Pestaña(Form form, string pestaña) => Ui.Find<TabControl>(form, "tabControl1").SelectedTab = Ui.Find<TabPage>(form, pestaña);

@@ -266,6 +266,7 @@ namespace ExcelWorkbook1.Tests
                 Clic(Ui.Find<DataGridView>(form, "grid_Nomina"), 0);
                 Ui.Find<Button>(form, "btn_IncidenciasTemporales").PerformClick();
                 Assert.Equal("BB1", host.Sheet("CATALOGOS").Range["AS2"].Value2);
+                Assert.Equal("ER1", host.Sheet("CATALOGOS").Range["AT2"].Value2);
                 Capturar(form);
                 form.Close();
             });
@@ -273,14 +274,17 @@ namespace ExcelWorkbook1.Tests
             Ui.Then(form =>
             {
                 Ui.Find<Button>(form, "btn_AgregarPercepcion").PerformClick();
+                Ui.Find<Button>(form, "btn_AgregarDeducion").PerformClick();
                 Ui.Click(form, "Cancelar");
             });
             Ui.Then(Activar("Prima dominical"));
+            Ui.Then(Activar("Descuento por incapacidad"));
             host.Press("NOMINA", "Regenerar Nómina");
             Ui.Done();
 
             var catalogos = host.Sheet("CATALOGOS");
             Assert.Null(catalogos.Range["AS2"].Value2);
+            Assert.Null(catalogos.Range["AT2"].Value2);
             Assert.DoesNotContain("Prima dominical", PercepcionController.GetPercepciones(false).Rows.Cast<System.Data.DataRow>().Select(r => r[1]));
         }
 

@@ -193,7 +193,7 @@ namespace ExcelWorkbook1.Tests
             var hoja = host.Sheet("EMPLEADOS");
             hoja.Unprotect();
             Poner(hoja, "BB1", "Dias trabajados", "001");
-            Poner(hoja, "BB2", 12);
+            Poner(hoja, "BB2", 12.5);
             Poner(hoja, "BC1", "Premios por puntualidad", "010");
             Poner(hoja, "BC2", 250);
             Poner(hoja, "HG2", "[{\"Dias\":1,\"TipoHoras\":\"Dobles\",\"HorasExtra\":3,\"ImportePagado\":300},{\"Dias\":1,\"TipoHoras\":\"Dobles\",\"HorasExtra\":2,\"ImportePagado\":200}]");
@@ -201,7 +201,7 @@ namespace ExcelWorkbook1.Tests
             hoja.Protect();
 
             var ana = NominaController.GetEmpleado("1", "Ana López");
-            Assert.Equal(12, ana.DiasTrabajados);
+            Assert.Equal(12.5m, ana.DiasTrabajados);
             Assert.Equal(new[] { Sueldo, "Premios por puntualidad" }, ana.Percepciones.Select(p => p.Concepto));
             Assert.Equal(7750m, ana.TotalPercepciones);
             Assert.Equal(new[] { "001", "002" }, ana.Deducciones.Select(d => d.Clave));
@@ -210,6 +210,23 @@ namespace ExcelWorkbook1.Tests
             Assert.Equal(2m, ana.TotalIncapacidades);
             Assert.Equal(15, NominaController.GetEmpleado("2", "Luis Pérez").DiasTrabajados);
             Assert.Null(NominaController.GetEmpleado("1", "ana lópez"));
+        }
+
+        /// <summary>The history takes the amounts from the row of the employee's key, past an empty key;
+        /// with a key that isn't on EMPLEADOS there is nothing to take.</summary>
+        [Fact]
+        public void ElHistoricoTomaLosImportesDeLaFilaDeSuClave()
+        {
+            var host = Abrir();
+            host.Sheet("EMPLEADOS").Unprotect();
+            Poner(host.Sheet("EMPLEADOS"), "A2", null);
+            var historico = host.Sheet("HISTORICO");
+            historico.Unprotect();
+            var percepciones = historico.Range["Q2", "BA4"];
+            var deducciones = historico.Range["BD2", "BX4"];
+            WebServiceController.AgregarPercepcionesyDeduccionesHistoricas(3, "2", percepciones, deducciones);
+            WebServiceController.AgregarPercepcionesyDeduccionesHistoricas(4, "9", percepciones, deducciones);
+            Assert.Equal(new[] { "6000", "700", "" }, new[] { (Sueldo, 3), ("ISR", 3), (Sueldo, 4) }.Select(x => Bajo(historico, x.Item1, x.Item2)));
         }
 
         [Fact]
