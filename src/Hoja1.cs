@@ -112,9 +112,12 @@ namespace ExcelWorkbook1
         private void btn_CarpetaArchivos_Click(object sender, EventArgs e)
         {
             Excel.Worksheet CONFIGURACION = Globals.ThisWorkbook.Worksheets["CONFIGURACION"];
-            var RangeCarpetaArchivos =  CONFIGURACION.UsedRange.Range["E6"];
+            var RangeCarpetaArchivos =  CONFIGURACION.Range["E6"];
 
-            System.Diagnostics.Process.Start(RangeCarpetaArchivos.Value2.ToString());
+            if (RangeCarpetaArchivos.Value2 == null)
+                System.Windows.Forms.MessageBox.Show("No se ha configurado la carpeta de archivos.");
+            else
+                System.Diagnostics.Process.Start(RangeCarpetaArchivos.Value2.ToString());
         }
 
         private void btn_CatalogoEmpleados_Click(object sender, EventArgs e)

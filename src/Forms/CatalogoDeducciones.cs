@@ -67,7 +67,7 @@ namespace ExcelWorkbook1.Forms
                 }
                 if (c.HeaderText.ToUpper() == "DESCRIPCION")
                 {
-                    c.HeaderText.ToUpper();
+                    c.HeaderText = c.HeaderText.ToUpper();
                 }
             }
             // Cleared so no row looks chosen before the user clicks one.

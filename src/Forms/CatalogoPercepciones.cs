@@ -43,7 +43,7 @@ namespace ExcelWorkbook1.Forms
                 }
                 if (c.HeaderText.ToUpper() == "DESCRIPCION")
                 {
-                    c.HeaderText.ToUpper();
+                    c.HeaderText = c.HeaderText.ToUpper();
                 }
             }
             dgvCatalogoPercepciones.ClearSelection();

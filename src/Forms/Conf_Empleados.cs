@@ -161,22 +161,20 @@ namespace ExcelWorkbook1.Forms
                 EmpleadoKeyValue empleadoKeyValue2 = new EmpleadoKeyValue();
 
                 empleadoKeyValue1.Clave = "HorasExtra";
-                // Grid row index N maps to sheet row N + 2 because sheet row 1 holds the headers
-                // and grid row 0 is sheet row 2. Example: grid row 3 reads HG5. This holds only
-                // while the grid is unsorted and no sheet rows were inserted since loading.
-                empleadoKeyValue1.Descripcion = excelRange.Range["HG" + (filaActiva.Index + 2)].Value2;
-                empleadoKeyValue1.Extra = "HG" + (filaActiva.Index + 2);
+                // Table row N maps to sheet row N + 2 because sheet row 1 holds the headers and
+                // table row 0 is sheet row 2. Example: table row 3 reads HG5. This holds only while
+                // no sheet rows were inserted since loading; sorting the grid doesn't change it.
+                empleadoKeyValue1.Descripcion = excelRange.Range["HG" + (FilaHoja(filaActiva) + 2)].Value2 + "";
+                empleadoKeyValue1.Extra = "HG" + (FilaHoja(filaActiva) + 2);
 
                 empleadoKeyValue2.Clave = "Incapacidades2";
-                empleadoKeyValue2.Descripcion = excelRange.Range["HH" + (filaActiva.Index + 2)].Value2;
-                // The HH entry stores "HG" + row in Extra, so both added entries carry the HG
-                // address.
-                empleadoKeyValue2.Extra = "HG" + (filaActiva.Index + 2);
+                empleadoKeyValue2.Descripcion = excelRange.Range["HH" + (FilaHoja(filaActiva) + 2)].Value2 + "";
+                empleadoKeyValue2.Extra = "HH" + (FilaHoja(filaActiva) + 2);
 
                 listaValoresEmpleado.Add(empleadoKeyValue1);
                 listaValoresEmpleado.Add(empleadoKeyValue2);
 
-                DetalleNomina incidenciasNomina = new DetalleNomina(listaValoresEmpleado, filaActiva.Index);
+                DetalleNomina incidenciasNomina = new DetalleNomina(listaValoresEmpleado, FilaHoja(filaActiva));
                 incidenciasNomina.ShowDialog();
             }
             else
@@ -234,18 +232,18 @@ namespace ExcelWorkbook1.Forms
 
         private void btn_Borrar_Click(object sender, EventArgs e)
         {
-            if (filaActiva != null)
+            if (dgvEmpleados.SelectedRows.Count > 0 && filaActiva != null)
             {
+                // The row to delete is taken from the current selection before the confirmation,
+                // so the confirmed name and the deleted row are the same.
+                filaActiva = dgvEmpleados.SelectedRows[0];
                 var resultadoBorrar = MessageBox.Show("Esta seguro que desea borrar el registro del empleado " + filaActiva.Cells[1].Value.ToString() + " de forma permanente?", "Advertencia", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                 if (resultadoBorrar == DialogResult.Yes)
                 {
-                    // The row to delete is taken again from the current selection, not from the
-                    // clicked row, so the confirmed name and the deleted row can differ.
-                    filaActiva = dgvEmpleados.SelectedRows[0];
                     Excel.Worksheet sheet = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
                     Excel.Range excelRange = sheet.UsedRange;
-                    Excel.Range Line1 = sheet.Range["A" + (filaActiva.Index+2) + ":A" + (filaActiva.Index+2)];
+                    Excel.Range Line1 = sheet.Range["A" + (FilaHoja(filaActiva)+2) + ":A" + (FilaHoja(filaActiva)+2)];
 
                     // The sheet is unprotected around the deletion and protected again afterwards.
                     // If the delete throws, the sheet is left unprotected.
@@ -253,7 +251,7 @@ namespace ExcelWorkbook1.Forms
 
 
                     excelRange.Locked = false;
-                    (excelRange.Rows[(filaActiva.Index + 2)] as Excel.Range).EntireRow.Delete();
+                    (excelRange.Rows[(FilaHoja(filaActiva) + 2)] as Excel.Range).EntireRow.Delete();
                     // Bajo Mono, Rows.RemoveAt en una rejilla enlazada quita la última fila; se borra la fila de la tabla.
                     ((DataRowView)filaActiva.DataBoundItem).Delete();
                     excelRange.Locked = true;
@@ -271,6 +269,15 @@ namespace ExcelWorkbook1.Forms
             }
         }
 
+        /// <summary>
+        /// The row's place in the table read from the sheet (its sheet row less 2), which the grid
+        /// index stops being once the grid is sorted by a column.
+        /// </summary>
+        internal static int FilaHoja(DataGridViewRow fila)
+        {
+            return ((DataTable)fila.DataGridView.DataSource).Rows.IndexOf(((DataRowView)fila.DataBoundItem).Row);
+        }
+
         private void btn_EditarExistente_Click(object sender, EventArgs e)
         {
 
@@ -285,9 +292,9 @@ namespace ExcelWorkbook1.Forms
 
 
                 // Reads the fixed span A:AL of the selected row, 38 cells, whatever the sheet's
-                // width. The row index passed on is Index + 1, which is one less than the sheet
-                // row read here.
-                Excel.Range CellRange = excelRange.Range["A" + (filaActiva.Index + 2), "AL" + (filaActiva.Index + 2)];
+                // width. The row index passed on is the table row + 1, which is one less than the
+                // sheet row read here.
+                Excel.Range CellRange = excelRange.Range["A" + (FilaHoja(filaActiva) + 2), "AL" + (FilaHoja(filaActiva) + 2)];
 
                 for (int i = 1; i <= CellRange.Columns.Count; i++)
                 {
@@ -300,7 +307,7 @@ namespace ExcelWorkbook1.Forms
                    
                 }
 
-                NuevoEmpleado nuevo = new NuevoEmpleado(valoresEmpleado, filaActiva.Index + 1, dgvEmpleados);
+                NuevoEmpleado nuevo = new NuevoEmpleado(valoresEmpleado, FilaHoja(filaActiva) + 1, dgvEmpleados);
                 nuevo.ShowDialog();
                 
             }

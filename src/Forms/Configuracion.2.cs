@@ -579,14 +579,15 @@ namespace ExcelWorkbook1.Forms {
         private void btn_BorrarRegistro_Click(object sender, EventArgs e)
         {
             
-            // filaRegistroPatronalActiva is set only by a cell click on a data row. After a
-            // removal it can point past the last row or at a different row.
+            // filaRegistroPatronalActiva is set only by a cell click on a data row, and a removal
+            // clears it, so it never points past the last row or at a different row.
             if (this.filaRegistroPatronalActiva > -1) 
             {
                 DialogResult dr = MessageBox.Show("Borrar " + this.dgvRegistroPatronal.Rows[filaRegistroPatronalActiva].Cells[0].Value.ToString() + " ?", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.OK)
                 {
                     ((DataRowView)this.dgvRegistroPatronal.Rows[this.filaRegistroPatronalActiva].DataBoundItem).Delete();
+                    this.filaRegistroPatronalActiva = -1;
                     this.btnActualizarRegistroPatronal.PerformClick();
                 }
             }
@@ -605,6 +606,7 @@ namespace ExcelWorkbook1.Forms {
                 if (dr == DialogResult.OK)
                 {
                     ((DataRowView)this.dgvDepartamentos.Rows[this.filaDepartamentoActiva].DataBoundItem).Delete();
+                    this.filaDepartamentoActiva = -1;
                     this.btnActualizarDptos.PerformClick();
                     FillDepartamentosParaDdl();
                 }
@@ -622,6 +624,7 @@ namespace ExcelWorkbook1.Forms {
                 if (dr == DialogResult.OK)
                 {
                     ((DataRowView)this.dgvPuestos.Rows[this.filaPuestoActiva].DataBoundItem).Delete();
+                    this.filaPuestoActiva = -1;
                     this.btnActualizarPuesto.PerformClick();
                 }
             }
@@ -659,8 +662,7 @@ namespace ExcelWorkbook1.Forms {
 
         /// <summary>
         /// Rebuilds the payment methods from the grid. Columns 0, 1, 2 and 4 are required. Column 3
-        /// (account number) may be empty but is still read through ToString, so a null there
-        /// throws, and the catch shows the exception.
+        /// (account number) may be empty.
         /// </summary>
         private void btnGuardarCambiosFormaPago_Click(object sender, EventArgs e)
         {
@@ -684,7 +686,7 @@ namespace ExcelWorkbook1.Forms {
                                 // Column 4 is the one the grid makes read-only when it is filled.
                                 if (row.Cells[4].Value != null && row.Cells[4].Value.ToString() != "")
                                 {
-                                    dtFormasDePago.Rows.Add(new Object[] { row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString(), row.Cells[2].Value.ToString(), row.Cells[3].Value.ToString(), row.Cells[4].Value.ToString() });
+                                    dtFormasDePago.Rows.Add(new Object[] { row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString(), row.Cells[2].Value.ToString(), row.Cells[3].Value + "", row.Cells[4].Value.ToString() });
                                 }
                                 else
                                 {
@@ -737,6 +739,7 @@ namespace ExcelWorkbook1.Forms {
                 if (dr == DialogResult.OK)
                 {
                     ((DataRowView)this.dgvFormasDePago.Rows[this.filaFormaPagoActiva].DataBoundItem).Delete();
+                    this.filaFormaPagoActiva = -1;
                     this.btnGuardarCambiosFormaPago.PerformClick();
                 }
             }

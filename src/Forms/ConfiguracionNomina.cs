@@ -98,6 +98,7 @@ namespace ExcelWorkbook1.Forms
                 {
                     currencyManager1.SuspendBinding();
                     row.Visible = false;
+                    currencyManager1.ResumeBinding();
                 }
                 grid_Nomina.Refresh();
             }
@@ -360,20 +361,20 @@ namespace ExcelWorkbook1.Forms
                 var entradaHrExtra = new EmpleadoKeyValue()
                 {
                     Clave = "HorasExtra",
-                    Descripcion = rowsEmpleados.Range["HG" + (filaActiva.Index + 2)].Value2,
-                    Extra = "HG" + (filaActiva.Index + 2),
+                    Descripcion = rowsEmpleados.Range["HG" + (Conf_Empleados.FilaHoja(filaActiva) + 2)].Value2 + "",
+                    Extra = "HG" + (Conf_Empleados.FilaHoja(filaActiva) + 2),
                 };
                 var entradaIncapacidades = new EmpleadoKeyValue()
                 {
                     Clave = "Incapacidades2",
-                    Descripcion = rowsEmpleados.Range["HH" + (filaActiva.Index + 2)].Value2,
-                    Extra = "HG" + (filaActiva.Index + 2),
+                    Descripcion = rowsEmpleados.Range["HH" + (Conf_Empleados.FilaHoja(filaActiva) + 2)].Value2 + "",
+                    Extra = "HH" + (Conf_Empleados.FilaHoja(filaActiva) + 2),
                 };
                 listaValoresEmpleado.Add(entradaHrExtra);
                 listaValoresEmpleado.Add(entradaIncapacidades);
 
                 // ShowDialog blocks until the detail dialog closes.
-                var detalleNominaForm = new DetalleNomina(listaValoresEmpleado, filaActiva.Index, true);
+                var detalleNominaForm = new DetalleNomina(listaValoresEmpleado, Conf_Empleados.FilaHoja(filaActiva), true);
                 detalleNominaForm.ShowDialog();
             }
             else

@@ -95,6 +95,9 @@ namespace ExcelWorkbook1.Tests
             var host = TestHost.Open();
             WebServiceController.default_rootDirectory = "";
             string carpeta = System.IO.Path.GetTempPath().TrimEnd('/');
+            Ui.Answer();
+            host.Press("NOMINA", "Ver Carpeta de Archivos");
+            Assert.Equal("No se ha configurado la carpeta de archivos.", Ui.Messages.Single());
             Ui.Then(form =>
             {
                 Pestaña(form, "tabPage2");
@@ -163,6 +166,9 @@ namespace ExcelWorkbook1.Tests
                 Assert.DoesNotContain(primera, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
                 Assert.Equal(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).Concat(new[] { "" }),
                     Enumerable.Range(3, n + 1).Select(r => hoja.Range[columna + r].Text));
+                // Pressed again without another click, it deletes nothing.
+                Boton(form, borrar);
+                Assert.Equal(n, grid.Rows.Count);
                 form.Close();
             });
             host.Press("MENU", "Configuración");
@@ -306,7 +312,9 @@ namespace ExcelWorkbook1.Tests
         }
 
         /// <summary>A new department fills the first empty key below the headings; an "other" earning
-        /// goes right below the first run of filled rows.</summary>
+        /// goes right below the first run of filled rows. With every key filled down to the last used row,
+        /// a new department, position, registration or payment form goes on the row below it; with no
+        /// concepts, an "other" one goes right below the headings.</summary>
         [Fact]
         public void UnaFilaNuevaOcupaElPrimerHuecoDelCatalogo()
         {

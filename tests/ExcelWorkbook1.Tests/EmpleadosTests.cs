@@ -133,14 +133,22 @@ namespace ExcelWorkbook1.Tests
                 Ui.Find<Button>(form, "btn_Borrar").PerformClick();
                 Assert.Equal("Ningun empleado está seleccionado", Ui.Messages[0]);
                 var grid = Ui.Find<DataGridView>(form, "dgvEmpleados");
+                // Sorted by name (Luis first), Luis clicked and the selection moved to Ana with the keyboard.
+                grid.Sort(grid.Columns["NOMBRE"], System.ComponentModel.ListSortDirection.Descending);
                 Clic(grid, 0);
+                grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, 1];
                 Ui.Find<Button>(form, "btn_Borrar").PerformClick();
                 Assert.Equal(new[] { "Luis Pérez" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NOMBRE"].Value));
+                grid.ClearSelection();
+                Ui.Find<Button>(form, "btn_Borrar").PerformClick();
                 form.Close();
             });
             Ui.Answer();
             Ui.Answer("Yes");
+            Ui.Answer();
             host.Press("MENU", "Empleados");
+            Assert.Contains("Ana López", Ui.Messages[1]);
+            Assert.Equal("Ningun empleado está seleccionado", Ui.Messages[2]);
             Ui.Done();
 
             var hoja = host.Sheet("EMPLEADOS");
@@ -222,6 +230,9 @@ namespace ExcelWorkbook1.Tests
                 Elegir(form, "comboTipoHoras", "Horas triples");
                 Ui.Click(form, "    Agregar");
                 Assert.True(form.Visible);
+                Ui.Find<TextBox>(form, "txtImportePagado").Text = "abc";
+                Ui.Click(form, "    Agregar");
+                Assert.True(form.Visible);
                 Ui.Find<TextBox>(form, "txtImportePagado").Text = "450.50";
                 Ui.Click(form, "    Agregar");
             });
@@ -247,11 +258,22 @@ namespace ExcelWorkbook1.Tests
                 Elegir(form, "comboTipoIncapacidad", "Enfermedad en general");
                 Ui.Click(form, "    Agregar");
                 Assert.True(form.Visible);
-                Ui.Find<TextBox>(form, "txtDescuento").Text = "150";
+                foreach (var (dias, descuento) in new[] { ("3", "abc"), (".", "150") })
+                {
+                    Ui.Find<TextBox>(form, "txtDiasIncapacidad").Text = dias;
+                    Ui.Find<TextBox>(form, "txtDescuento").Text = descuento;
+                    Ui.Click(form, "    Agregar");
+                    Assert.True(form.Visible);
+                }
+                // The days box takes '.' as the decimal point whatever the culture.
+                var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+                Ui.Find<TextBox>(form, "txtDiasIncapacidad").Text = "1.5";
                 Ui.Click(form, "    Agregar");
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             });
 
-            Assert.Equal("[{\"DiasIncapacidad\":3.0,\"TipoIncapacidad\":2,\"Descuento\":150.0}]", host.Sheet("EMPLEADOS").Range["HH2"].Value2);
+            Assert.Equal("[{\"DiasIncapacidad\":1.5,\"TipoIncapacidad\":2,\"Descuento\":150.0}]", host.Sheet("EMPLEADOS").Range["HH2"].Value2);
         }
 
         [Fact]

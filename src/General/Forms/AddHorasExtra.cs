@@ -51,15 +51,15 @@ namespace ExcelWorkbook1.General.Forms
 
         private void btnAgregarHorasExtra_Click(object sender, EventArgs e)
         {
-            // All four inputs are required; if one is missing the click does nothing and the form
-            // stays open.
-            if (comboTipoHoras.SelectedItem != null && !String.IsNullOrEmpty(txtDias.Text) && !String.IsNullOrEmpty(txtHorasExtra.Text) && !String.IsNullOrEmpty(txtImportePagado.Text))
+            // All four inputs are required and the amount must be a number; if not, the click does
+            // nothing and the form stays open.
+            if (comboTipoHoras.SelectedItem != null && !String.IsNullOrEmpty(txtDias.Text) && !String.IsNullOrEmpty(txtHorasExtra.Text) && decimal.TryParse(txtImportePagado.Text, out decimal importe))
             {
                 NominaHorasExtra nominaHorasExtra = new NominaHorasExtra();
                 nominaHorasExtra.Dias = Convert.ToInt32(txtDias.Text);
                 nominaHorasExtra.TipoHoras = ((EmpleadoKeyValue)comboTipoHoras.SelectedItem).Clave;
                 nominaHorasExtra.HorasExtra = Convert.ToInt32(txtHorasExtra.Text);
-                nominaHorasExtra.ImportePagado = Convert.ToDecimal(txtImportePagado.Text);
+                nominaHorasExtra.ImportePagado = importe;
                 TemporalesController.addHorasExtra("HG" + FilaActual, nominaHorasExtra);
                 TemporalesController.RefrescarGrid(grid, null, "HG" + FilaActual);
                 this.Close();

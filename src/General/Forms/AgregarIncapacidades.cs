@@ -1,6 +1,7 @@
 using ExcelWorkbook1.Controllers;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using ExcelWorkbook1.Utils;
@@ -60,16 +61,17 @@ namespace ExcelWorkbook1.General.Forms
 
         private void btnAgregarIncapacidad_Click(object sender, EventArgs e)
         {
-            // All three inputs are required; if one is missing the click does nothing and the form
-            // stays open.
-            if(comboTipoIncapacidad.SelectedItem != null && !String.IsNullOrEmpty(txtDescuento.Text)  && !String.IsNullOrEmpty(txtDiasIncapacidad.Text))
+            // All three inputs are required and both boxes must hold a number; if not, the click
+            // does nothing and the form stays open. The days box takes '.' as its decimal
+            // separator whatever the culture, as its key filter does.
+            if(comboTipoIncapacidad.SelectedItem != null && decimal.TryParse(txtDescuento.Text, out decimal descuento)  && decimal.TryParse(txtDiasIncapacidad.Text, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out decimal dias))
             {
                 NominaIncapacidad nominaIncapacidad = new NominaIncapacidad();
-                nominaIncapacidad.DiasIncapacidad = Convert.ToDecimal(txtDiasIncapacidad.Text);
+                nominaIncapacidad.DiasIncapacidad = dias;
                 // The combo holds EmpleadoKeyValue items, so the chosen type is stored by its
                 // Clave converted to int.
                 nominaIncapacidad.TipoIncapacidad = Convert.ToInt32(((EmpleadoKeyValue)comboTipoIncapacidad.SelectedItem).Clave);
-                nominaIncapacidad.Descuento = Convert.ToDecimal(txtDescuento.Text);
+                nominaIncapacidad.Descuento = descuento;
                 // Save before refreshing so the grid reloads with the new entry under the same
                 // "HH" key.
                 TemporalesController.addIncapacidades("HH" + FilaActual, nominaIncapacidad);

@@ -80,10 +80,8 @@ namespace ExcelWorkbook1.General.Forms
             {
                 for (int row = 0; row < grid.Rows.Count; row++)
                 {
-                    // The bound is the column count of the used range, not of BA1:CO1. Indexes
-                    // past the header range still resolve, because Range indexing can reach
-                    // outside its own bounds.
-                    for (int encabezado = 1; encabezado <= excelRange.Columns.Count; encabezado++)
+                    // The bound is the column count of BA1:CO1, so only earning headers match.
+                    for (int encabezado = 1; encabezado <= encabezadosPercepciones.Columns.Count; encabezado++)
                     {
                         // Amounts are matched by header text, not by position. A grid row whose
                         // DESCRIPCION has no matching header keeps an empty CANTIDAD.

@@ -35,6 +35,7 @@ namespace ExcelWorkbook1.General.Forms
 
             ExcelWorkbook1.Forms.CatalogoPercepciones catalogoPercepciones  = new ExcelWorkbook1.Forms.CatalogoPercepciones(gridPercepciones);
             catalogoPercepciones.ShowDialog();
+            catalogoPercepciones.Dispose();
             // Clearing the source first lets LlenarGrid rebind from scratch.
             gridPercepciones.DataSource = null;
             LlenarGrid(gridPercepciones);

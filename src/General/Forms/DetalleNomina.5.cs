@@ -43,6 +43,7 @@ namespace ExcelWorkbook1.General.Forms
                 ExcelWorkbook1.Forms.CatalogoDeducciones catalogoDeduccion = new ExcelWorkbook1.Forms.CatalogoDeducciones(gridDeducciones);
             
                     catalogoDeduccion.ShowDialog();
+                    catalogoDeduccion.Dispose();
 
             // Clearing DataSource before LlenarGrid rebinds the grid to reflect catalogue changes.
             gridDeducciones.DataSource = null;
