@@ -1,6 +1,9 @@
 using System;
+using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ExcelHost;
 using ExcelWorkbook1.Controllers;
@@ -134,7 +137,7 @@ namespace ExcelWorkbook1.Tests
                 Assert.Equal("Ningun empleado está seleccionado", Ui.Messages[0]);
                 var grid = Ui.Find<DataGridView>(form, "dgvEmpleados");
                 // Sorted by name (Luis first), Luis clicked and the selection moved to Ana with the keyboard.
-                grid.Sort(grid.Columns["NOMBRE"], System.ComponentModel.ListSortDirection.Descending);
+                grid.Sort(grid.Columns["NOMBRE"], ListSortDirection.Descending);
                 Clic(grid, 0);
                 grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, 1];
                 Ui.Find<Button>(form, "btn_Borrar").PerformClick();
@@ -266,11 +269,11 @@ namespace ExcelWorkbook1.Tests
                     Assert.True(form.Visible);
                 }
                 // The days box takes '.' as the decimal point whatever the culture.
-                var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+                var cultura = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
                 Ui.Find<TextBox>(form, "txtDiasIncapacidad").Text = "1.5";
                 Ui.Click(form, "    Agregar");
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                Thread.CurrentThread.CurrentCulture = cultura;
             });
 
             Assert.Equal("[{\"DiasIncapacidad\":1.5,\"TipoIncapacidad\":2,\"Descuento\":150.0}]", host.Sheet("EMPLEADOS").Range["HH2"].Value2);

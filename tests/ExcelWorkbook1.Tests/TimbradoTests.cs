@@ -218,8 +218,9 @@ namespace ExcelWorkbook1.Tests
         public void ElHistoricoTomaLosImportesDeLaFilaDeSuClave()
         {
             var host = Abrir();
-            host.Sheet("EMPLEADOS").Unprotect();
-            Poner(host.Sheet("EMPLEADOS"), "A2", null);
+            var empleados = host.Sheet("EMPLEADOS");
+            empleados.Unprotect();
+            Poner(empleados, "A2", null);
             var historico = host.Sheet("HISTORICO");
             historico.Unprotect();
             var percepciones = historico.Range["Q2", "BA4"];
