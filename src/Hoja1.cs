@@ -41,9 +41,9 @@ namespace ExcelWorkbook1
             if (Controllers.NominaController.CheckConfiguracionInicial())
             {
                 Excel.Worksheet NOMINA = Globals.ThisWorkbook.Worksheets["NOMINA"];
-                var UR = NOMINA.UsedRange;
+                var rangoUsado = NOMINA.UsedRange;
                 NOMINA.Unprotect(Type.Missing);
-                UR.Locked = false;
+                rangoUsado.Locked = false;
                 if (!btn_Timbrar.Text.Equals("Timbrar erroneos"))
                 { 
                     var lista = Controllers.NominaController.GetListaNomina();
@@ -95,7 +95,7 @@ namespace ExcelWorkbook1
                        
                     }
                 }
-                UR.Locked = true;
+                rangoUsado.Locked = true;
                 NOMINA.Protect(Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                    Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                   Type.Missing, Type.Missing, Type.Missing, Type.Missing,

@@ -46,25 +46,25 @@ namespace ExcelWorkbook1
 
         private void btn_Edicion_Click(object sender, EventArgs e)
         {
-            EdicionCelda ec = new EdicionCelda();
+            EdicionCelda edicionCelda = new EdicionCelda();
             // ShowDialog is modal, so Excel input is blocked until the editing dialog closes.
-            ec.ShowDialog();
+            edicionCelda.ShowDialog();
         }
 
         private void btnDesbloquearEmpleados_Click(object sender, EventArgs e)
         {
             // The string picks which data the unlock dialog works on. It must match exactly what
             // FormaDesbloqueo expects for the employees data.
-            FormaDesbloqueo fdc = new FormaDesbloqueo("EMPLEADOS");
-            fdc.ShowDialog();
+            FormaDesbloqueo formaDesbloqueo = new FormaDesbloqueo("EMPLEADOS");
+            formaDesbloqueo.ShowDialog();
         }
 
         private void btnDesbloquearCatalogos_Click(object sender, EventArgs e)
         {
             // Same dialog as the employees button, chosen by the catalogues key instead. Only this
             // argument differs between the two handlers.
-            FormaDesbloqueo fdc = new FormaDesbloqueo("CATALOGOS");
-            fdc.ShowDialog();
+            FormaDesbloqueo formaDesbloqueo = new FormaDesbloqueo("CATALOGOS");
+            formaDesbloqueo.ShowDialog();
         }
 
         private void btnConfiguracion_Click(object sender, EventArgs e)

@@ -21,13 +21,13 @@ namespace ExcelWorkbook1.Controllers
         {
             DataTable dt = new DataTable();
 
-            Range rangePercepciones = catalogos.UsedRange;
+            Range rangeDeducciones = catalogos.UsedRange;
 
-            int rowCantPercepciones = rangePercepciones.Rows.Count;
+            int rowCantDeducciones = rangeDeducciones.Rows.Count;
 
             // The last row comes from UsedRange's row count, so it lines up with the sheet's last
             // row only while the used range starts at row 1.
-            Range myRange = catalogos.Range["AB2", "AD" + rowCantPercepciones];
+            Range myRange = catalogos.Range["AB2", "AD" + rowCantDeducciones];
 
             for (int i = 1; i < myRange.Columns.Count + 1; i++)
             {
@@ -134,11 +134,11 @@ namespace ExcelWorkbook1.Controllers
         {
             DataTable dt = new DataTable();
 
-            Range rangePercepciones = catalogos.UsedRange;
+            Range rangeDeducciones = catalogos.UsedRange;
 
-            int rowCantPercepciones = rangePercepciones.Rows.Count;
+            int rowCantDeducciones = rangeDeducciones.Rows.Count;
 
-            Range myRange = catalogos.Range["AB2", "AD" + rowCantPercepciones];
+            Range myRange = catalogos.Range["AB2", "AD" + rowCantDeducciones];
 
             for (int i = 1; i < myRange.Columns.Count + 1; i++)
             {
@@ -171,14 +171,14 @@ namespace ExcelWorkbook1.Controllers
             {
                 int lastRow = 1;
                 DataTable dt = new DataTable();
-                Range rangePercepciones = catalogos.UsedRange;
+                Range rangeDeducciones = catalogos.UsedRange;
 
                 catalogos.Unprotect();
-                rangePercepciones.Locked = false;
+                rangeDeducciones.Locked = false;
 
-                int rowCantPercepciones = rangePercepciones.Rows.Count;
+                int rowCantDeducciones = rangeDeducciones.Rows.Count;
 
-                Range myRange = catalogos.Range["AB2", "AD" + rowCantPercepciones];
+                Range myRange = catalogos.Range["AB2", "AD" + rowCantDeducciones];
 
                 for (int i = 1; i < myRange.Columns.Count + 1; i++)
                 {
@@ -207,9 +207,9 @@ namespace ExcelWorkbook1.Controllers
 
                 // Every added "other" deduction gets clave "004", so several rows can share it and
                 // are told apart only by description.
-                rangePercepciones.get_Range("AB" + (lastRow + 1).ToString()).Value2 = "'004";
-                rangePercepciones.get_Range("AC" + (lastRow + 1).ToString()).Value2 = descripcion;
-                rangePercepciones.get_Range("AD" + (lastRow + 1).ToString()).Value2 =
+                rangeDeducciones.get_Range("AB" + (lastRow + 1).ToString()).Value2 = "'004";
+                rangeDeducciones.get_Range("AC" + (lastRow + 1).ToString()).Value2 = descripcion;
+                rangeDeducciones.get_Range("AD" + (lastRow + 1).ToString()).Value2 =
                                                 StatusPercepcionDeduccion.ACTIVO.ToString();
 
                 // The new deduction is written as ACTIVO and pushed to the employees straight
@@ -219,7 +219,7 @@ namespace ExcelWorkbook1.Controllers
                 Globals.ThisWorkbook.Save();
                 MessageBox.Show("Guardado exitosamente");
 
-                rangePercepciones.Locked = true;
+                rangeDeducciones.Locked = true;
 
                 catalogos.Protect();
             }

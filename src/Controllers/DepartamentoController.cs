@@ -32,18 +32,18 @@ namespace ExcelWorkbook1.Controllers
 
             for (int row = 2; row < range.Rows.Count + 1; row++)
             {
-                List<string> rows = new List<string>();
+                List<string> contenidoFila = new List<string>();
                 for (int col = 1; col < range.Columns.Count + 1; col++)
                 {
-                    rows.Add(range.Cells[row, col].Text);
+                    contenidoFila.Add(range.Cells[row, col].Text);
                 }
                 // Reading stops at the first row whose code and name are both blank, so rows after
                 // a gap are not loaded.
-                if (string.IsNullOrEmpty(rows[0].ToString()) && string.IsNullOrEmpty(rows[1].ToString()))
+                if (string.IsNullOrEmpty(contenidoFila[0].ToString()) && string.IsNullOrEmpty(contenidoFila[1].ToString()))
                 {
                     break;
                 }
-                table.Rows.Add(rows.ToArray());
+                table.Rows.Add(contenidoFila.ToArray());
 
 
             }
@@ -59,29 +59,29 @@ namespace ExcelWorkbook1.Controllers
                 if (!string.IsNullOrEmpty(item.Clave) && !string.IsNullOrEmpty(item.Nombre))
                 {
                     DataTable table = new DataTable();
-                    Range rows = catalogos.UsedRange;
+                    Range rangoUsado = catalogos.UsedRange;
 
                     // The sheet must be unprotected before cells can be unlocked or written, and
                     // it is protected again afterwards.
                     catalogos.Unprotect();
-                    rows.Locked = false;
+                    rangoUsado.Locked = false;
 
 
                     // The new item fills the first blank code cell, at the latest the row below
                     // UsedRange.
-                    for (int row = 2; row <= rows.Rows.Count + 1; row++)
+                    for (int row = 2; row <= rangoUsado.Rows.Count + 1; row++)
                     {
-                        if (rows.Cells[row, 1].Text == "" || rows.Cells[row, 1].Text == null)
+                        if (rangoUsado.Cells[row, 1].Text == "" || rangoUsado.Cells[row, 1].Text == null)
                         {
-                            rows.Cells[row, 1].Value2 = item.Clave;
-                            rows.Cells[row, 2].Value2 = item.Nombre;
+                            rangoUsado.Cells[row, 1].Value2 = item.Clave;
+                            rangoUsado.Cells[row, 2].Value2 = item.Nombre;
                             break;
                         }
                     }
 
                     Globals.ThisWorkbook.Save();
 
-                    rows.Locked = true;
+                    rangoUsado.Locked = true;
                     catalogos.Protect();
 
                 }

@@ -21,42 +21,42 @@ namespace ExcelWorkbook1.Controllers
         private static List<NominaPercepcionesPercepcion> llenarPercepciones(string rowValue)
         {
             int row = int.Parse(rowValue);
-            List<NominaPercepcionesPercepcion> lis = new List<NominaPercepcionesPercepcion>();
+            List<NominaPercepcionesPercepcion> percepciones = new List<NominaPercepcionesPercepcion>();
             var Empleados = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
-            var y = Empleados.UsedRange;
-            var cells = y.Range[FirstPercepcion + "1", LastPercepcion + y.Rows.Count];
+            var rangoUsado = Empleados.UsedRange;
+            var cells = rangoUsado.Range[FirstPercepcion + "1", LastPercepcion + rangoUsado.Rows.Count];
             for (int i = 1; i <= cells.Columns.Count; i++)
             {
                 if ((cells.Columns.Cells[i].Value != null))
                 {
-                    string re = cells.Columns.Cells[i].Value.ToString();
+                    string concepto = cells.Columns.Cells[i].Value.ToString();
                     // Reading Comment.Text() fails if a filled header has no comment, so every
                     // filled earnings header needs one.
-                    string descripcion = (cells.Columns.Cells[i] as Excel.Range).Comment.Text();
+                    string clave = (cells.Columns.Cells[i] as Excel.Range).Comment.Text();
                     // Cells[i][row] indexes column i, then row, within the block, which starts at
                     // row 1, so row is an absolute sheet row.
                     if (cells.Cells[i][row].Value != null)
                     {
-                        NominaPercepcionesPercepcion n = new NominaPercepcionesPercepcion();
-                        n.Clave = descripcion;
-                        n.Concepto = re;
-                        string a = cells.Cells[i][row].Value.ToString();
-                        n.ImporteExento = 0;
-                        n.ImporteGravado = decimal.Parse(a);
+                        NominaPercepcionesPercepcion percepcion = new NominaPercepcionesPercepcion();
+                        percepcion.Clave = clave;
+                        percepcion.Concepto = concepto;
+                        string importe = cells.Cells[i][row].Value.ToString();
+                        percepcion.ImporteExento = 0;
+                        percepcion.ImporteGravado = decimal.Parse(importe);
                         // The code comment must parse as an integer, for example "001" gives 1.
-                        n.TipoPercepcion = int.Parse(descripcion);
-                        lis.Add(n);
+                        percepcion.TipoPercepcion = int.Parse(clave);
+                        percepciones.Add(percepcion);
                     }
                 }
                 else break;
             }
-            return lis;
+            return percepciones;
         }
         public static void AddPercepcionToEmpleado(string clave, string descripcion)
         {
             var Empleados = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
-            var y = Empleados.UsedRange;
-            var cells = y.Range[FirstPercepcion + "1", LastPercepcion + y.Rows.Count];
+            var rangoUsado = Empleados.UsedRange;
+            var cells = rangoUsado.Range[FirstPercepcion + "1", LastPercepcion + rangoUsado.Rows.Count];
             for (int i = 1; i <= cells.Columns.Count; i++)
             {
                 // The new earning goes in the first empty header. If none is empty, nothing is
@@ -69,7 +69,7 @@ namespace ExcelWorkbook1.Controllers
                     cells.Locked = false;
                     cells.Columns.Cells[i].Value = descripcion;
                     (cells.Columns.Cells[i] as Excel.Range).AddComment(Utils.Helper.AgregarCeros(clave));
-                    if (General.Forms.DetalleNomina.from)
+                    if (General.Forms.DetalleNomina.desdeNomina)
                     {
                         AddPercepcionTemporalToList(Utils.Helper.RangeAddress(cells.Columns.Cells[i]));
                     }

@@ -26,7 +26,7 @@ namespace ExcelWorkbook1.Controllers
 
             int i = 2;
             // Overwritten inside the loop before use; an empty AS2 ends the loop without any call.
-            string clave = hoja.Range["AS" + i].Value2 + "";
+            string direccion = hoja.Range["AS" + i].Value2 + "";
 
             while (true)
             {
@@ -34,8 +34,8 @@ namespace ExcelWorkbook1.Controllers
                 {
                     break;
                 }
-                clave = hoja.Range["AS" + i].Value2 + "";
-                PercepcionController.DesactivarPercepcion(hojaEmpleados.Range[clave].Comment.Text(), hojaEmpleados.Range[clave].Value2 + "");
+                direccion = hoja.Range["AS" + i].Value2 + "";
+                PercepcionController.DesactivarPercepcion(hojaEmpleados.Range[direccion].Comment.Text(), hojaEmpleados.Range[direccion].Value2 + "");
                 // The sheet is protected, so it must be unprotected before the AS cell can be
                 // cleared, then locked and protected again.
                 hoja.Unprotect();
@@ -57,25 +57,25 @@ namespace ExcelWorkbook1.Controllers
             Range range = hojaEmpleado.UsedRange;
             // Header row and every used row between the FirstPercepcion and LastPercepcion
             // columns.
-            Range range2 = range.get_Range(FirstPercepcion + "1", LastPercepcion + range.Rows.Count);
+            Range rangoPercepciones = range.get_Range(FirstPercepcion + "1", LastPercepcion + range.Rows.Count);
 
             // Each match deletes its whole column, so the next column shifts into the same index,
             // which is looked at again.
             int borradas = 0;
-            for (int i = 1; i <= range2.Columns.Count; i++)
+            for (int i = 1; i <= rangoPercepciones.Columns.Count; i++)
             {
-                if (range2.Columns.Cells[i].Value != null)
+                if (rangoPercepciones.Columns.Cells[i].Value != null)
                 {
 
                     // Substring match, so every header containing the trimmed description is
                     // deleted.
-                    if (range2.Columns.Cells[i].Value.ToString().Contains(descripcion.Trim()))
+                    if (rangoPercepciones.Columns.Cells[i].Value.ToString().Contains(descripcion.Trim()))
                     {
 
                         hojaEmpleado.Unprotect();
-                        range2.Locked = false;
-                        (range2.Columns.Cells[i] as Range).EntireColumn.Delete(Type.Missing);
-                        range2.Locked = true;
+                        rangoPercepciones.Locked = false;
+                        (rangoPercepciones.Columns.Cells[i] as Range).EntireColumn.Delete(Type.Missing);
+                        rangoPercepciones.Locked = true;
                         hojaEmpleado.Protect();
                         borradas++;
                         i--;
@@ -87,10 +87,10 @@ namespace ExcelWorkbook1.Controllers
                     // The first empty header gets a blank column inserted for each deleted one, and
                     // the scan stops there.
                     hojaEmpleado.Unprotect();
-                    range2.Locked = false;
+                    rangoPercepciones.Locked = false;
                     for (; borradas > 0; borradas--)
-                        (range2.Columns.Cells[i] as Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
-                    range2.Locked = true;
+                        (rangoPercepciones.Columns.Cells[i] as Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
+                    rangoPercepciones.Locked = true;
                     hojaEmpleado.Protect();
                     break;
                 }

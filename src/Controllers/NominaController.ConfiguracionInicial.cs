@@ -30,10 +30,10 @@ namespace ExcelWorkbook1.Controllers
                 {
                     continue;//No evaluar estas celdas
                 }
-                var nombreCelda = excelRange.Range["B" + i].Value2;
+                var valorCelda = excelRange.Range["B" + i].Value2;
                 // Value2 is null for an empty cell, and concatenating "" turns null into "" and
                 // numbers into text, so only blank cells fail.
-                if (string.IsNullOrEmpty(nombreCelda + ""))
+                if (string.IsNullOrEmpty(valorCelda + ""))
                 {
                     // The label in column A of the same row names the missing field.
                     mensaje.Append("*" + excelRange.Range["A" + i].Value2 + "\n");
@@ -48,8 +48,8 @@ namespace ExcelWorkbook1.Controllers
                 {
                     continue;//No evaluar estas celdas
                 }
-                var nombreCelda = excelRange.Range["E" + i].Value2;
-                if (string.IsNullOrEmpty(nombreCelda + ""))
+                var valorCelda = excelRange.Range["E" + i].Value2;
+                if (string.IsNullOrEmpty(valorCelda + ""))
                 {
                     mensaje.Append("*" + excelRange.Range["D" + i].Value2 + "\n");
                     cumple = false;

@@ -18,23 +18,23 @@ namespace ExcelWorkbook1.Controllers
             Microsoft.Office.Interop.Excel.Range useRange = empleados.UsedRange;
             // The deduction block runs from FirstDeduccion to LastDeduccion across every used row.
             // Cells[i] on this range walks the header row, so i is a column offset.
-            Microsoft.Office.Interop.Excel.Range temp = useRange.Range[FirstDeduccion + "1", LastDeduccion + useRange.Rows.Count];
+            Microsoft.Office.Interop.Excel.Range rangoDeducciones = useRange.Range[FirstDeduccion + "1", LastDeduccion + useRange.Rows.Count];
             int borradas = 0;
-            for (int i = 1; i <= temp.Columns.Count; i++)
+            for (int i = 1; i <= rangoDeducciones.Columns.Count; i++)
             {
-                if (temp.Columns.Cells[i].Value != null)
+                if (rangoDeducciones.Columns.Cells[i].Value != null)
                 {
                     // Matching is by substring, so a description contained in a longer header also
                     // matches. The code passed in is not used here.
-                    if (temp.Columns.Cells[i].Value.ToString().Contains(descripcion.Trim()))
+                    if (rangoDeducciones.Columns.Cells[i].Value.ToString().Contains(descripcion.Trim()))
                     {
                         // Each change unprotects the sheet first and protects it again afterwards.
                         // Protect with every argument missing applies Excel's defaults, not any
                         // options the sheet had before.
                         empleados.Unprotect(Missing.Value);
-                        temp.Locked = false;
-                        (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Delete(Type.Missing);
-                        temp.Locked = true;
+                        rangoDeducciones.Locked = false;
+                        (rangoDeducciones.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Delete(Type.Missing);
+                        rangoDeducciones.Locked = true;
                         empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                         // The next column shifted into index i, so it is looked at again.
                         borradas++;
@@ -46,10 +46,10 @@ namespace ExcelWorkbook1.Controllers
                     // An empty header ends the deduction block. A blank column is inserted there
                     // for each deleted one, so the block keeps its width.
                     empleados.Unprotect(Missing.Value);
-                    temp.Locked = false;
+                    rangoDeducciones.Locked = false;
                     for (; borradas > 0; borradas--)
-                        (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
-                    temp.Locked = true;
+                        (rangoDeducciones.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).EntireColumn.Insert(XlInsertShiftDirection.xlShiftToRight, XlInsertFormatOrigin.xlFormatFromRightOrBelow);
+                    rangoDeducciones.Locked = true;
                     empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     break;
                 }
@@ -60,22 +60,22 @@ namespace ExcelWorkbook1.Controllers
         {
             Worksheet empleados = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
             Microsoft.Office.Interop.Excel.Range useRange = empleados.UsedRange;
-            Microsoft.Office.Interop.Excel.Range temp = useRange.Range[FirstDeduccion + "1", LastDeduccion + useRange.Rows.Count];
-            for (int i = 1; i <= temp.Columns.Count; i++)
+            Microsoft.Office.Interop.Excel.Range rangoDeducciones = useRange.Range[FirstDeduccion + "1", LastDeduccion + useRange.Rows.Count];
+            for (int i = 1; i <= rangoDeducciones.Columns.Count; i++)
             {
                 // The new deduction takes the first empty header. If every header is filled,
                 // nothing is added.
-                if (temp.Columns.Cells[i].Value == null)
+                if (rangoDeducciones.Columns.Cells[i].Value == null)
                 {
                     empleados.Unprotect(Missing.Value);
-                    temp.Locked = false;
-                    temp.Columns.Cells[i].Value = descripcion;
-                    (temp.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).AddComment(Helper.AgregarCeros(clave));
-                    if (DetalleNomina.from) AddDeduccionTemporalToList(Helper.RangeAddress(temp.Columns.Cells[i]));
+                    rangoDeducciones.Locked = false;
+                    rangoDeducciones.Columns.Cells[i].Value = descripcion;
+                    (rangoDeducciones.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).AddComment(Helper.AgregarCeros(clave));
+                    if (DetalleNomina.desdeNomina) AddDeduccionTemporalToList(Helper.RangeAddress(rangoDeducciones.Columns.Cells[i]));
                     // The workbook is saved while the sheet is still unprotected, before
                     // protection is applied again.
                     Globals.ThisWorkbook.Save();
-                    temp.Locked = true;
+                    rangoDeducciones.Locked = true;
                     empleados.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     break;
                 }
@@ -97,8 +97,7 @@ namespace ExcelWorkbook1.Controllers
             // "U6" would still name a range and clear row 6.
             if (rowCount - 6 > 0)
             {
-                Microsoft.Office.Interop.Excel.Range temp = useRange.Range["A7", "U" + rowCount];
-                temp.Value2 = null;
+                useRange.Range["A7", "U" + rowCount].Value2 = null;
             }
             nomina.UsedRange.Locked = true;
             nomina.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);

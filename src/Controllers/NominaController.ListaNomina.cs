@@ -17,28 +17,28 @@ namespace ExcelWorkbook1.Controllers
             Excel.Worksheet ws = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
 
             Excel.Range range = ws.UsedRange;
-            Excel.Range range2 = range.Range[FirstDeduccion + 1, LastDeduccion + range.Rows.Count];
+            Excel.Range rangoDeducciones = range.Range[FirstDeduccion + 1, LastDeduccion + range.Rows.Count];
 
-            for (int i = 1; i <= range2.Columns.Count; i++)
+            for (int i = 1; i <= rangoDeducciones.Columns.Count; i++)
             {
                 // Reading stops at the first empty header cell, so deduction columns must be
                 // contiguous; any after a gap are ignored.
-                if (range2.Columns.Cells[i].Value != null)
+                if (rangoDeducciones.Columns.Cells[i].Value != null)
                 {
-                    var concepto = range2.Columns.Cells[i].Value.ToString();
+                    var concepto = rangoDeducciones.Columns.Cells[i].Value.ToString();
                     // Every non-empty header must carry a comment whose text is an integer,
                     // because it is also parsed as TipoDeduccion below.
-                    var Clave = (range2.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).Comment.Text();
+                    var Clave = (rangoDeducciones.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).Comment.Text();
 
-                    // The employee's cell is located by the row index within range2, not by a
+                    // The employee's cell is located by the row index within rangoDeducciones, not by a
                     // fixed worksheet row.
-                    if (range2.Cells[i][row].Value != null)
+                    if (rangoDeducciones.Cells[i][row].Value != null)
                     {
                         var deduccion = new NominaDeduccionesDeduccion();
                         deduccion.Clave = Clave;
                         deduccion.Concepto = concepto;
 
-                        var data = range2.Cells[i][row].Value.ToString();
+                        var data = rangoDeducciones.Cells[i][row].Value.ToString();
 
                         // The whole amount is recorded as exempt; the taxed amount is always zero.
                         deduccion.ImporteExento = decimal.Parse(data);

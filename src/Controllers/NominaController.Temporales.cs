@@ -11,13 +11,13 @@ namespace ExcelWorkbook1.Controllers
 
         #region NominaTemporal_handling
 
-        public static void AddPercepcionTemporalToList(string range) 
+        public static void AddPercepcionTemporalToList(string direccion) 
         {
             // The sheet is unprotected so the write can succeed, and it is left unprotected and
             // unlocked on return.
-            Worksheet depsheet = (Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
-            ((Worksheet)depsheet).Unprotect(Missing.Value);
-            depsheet.UsedRange.Locked = false;
+            Worksheet hojaCatalogos = (Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
+            hojaCatalogos.Unprotect(Missing.Value);
+            hojaCatalogos.UsedRange.Locked = false;
             
             // Row 1 is skipped and the first empty AS cell from row 2 receives the value, so
             // entries fill in from the top.
@@ -25,10 +25,10 @@ namespace ExcelWorkbook1.Controllers
             while(true)
             {
                 // Only null counts as free; a cell holding an empty string is treated as taken.
-                if(((Worksheet)depsheet).Range["AS" + i, Type.Missing].Value2 == null)
+                if(hojaCatalogos.Range["AS" + i, Type.Missing].Value2 == null)
                 {
                     //buscamos la primera celda "AS" disponible y escribimos en ella la percepcion
-                    ((Worksheet)depsheet).Range["AS" + i, Type.Missing].Value2 = range;//aqui el contenido de la celda
+                    hojaCatalogos.Range["AS" + i, Type.Missing].Value2 = direccion;//aqui el contenido de la celda
 
                     return;
                 }
@@ -44,19 +44,19 @@ namespace ExcelWorkbook1.Controllers
         /// Same as the earnings method but for deductions in column AT, which
         /// DeleteDeduccionesTemporalesFromList later reads.
         /// </summary>
-        public static void AddDeduccionTemporalToList(string range)
+        public static void AddDeduccionTemporalToList(string direccion)
         {
-            Worksheet depsheet = (Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
-            ((Worksheet)depsheet).Unprotect(Missing.Value);
-            depsheet.UsedRange.Locked = false;
+            Worksheet hojaCatalogos = (Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
+            hojaCatalogos.Unprotect(Missing.Value);
+            hojaCatalogos.UsedRange.Locked = false;
 
             int i = 2;
             while (true)
             {
-                if (((Worksheet)depsheet).Range["AT" + i, Type.Missing].Value2 == null)
+                if (hojaCatalogos.Range["AT" + i, Type.Missing].Value2 == null)
                 {
                     //buscamos la primera celda "AT" disponible y escribimos en ella la deduccion
-                    ((Worksheet)depsheet).Range["AT" + i, Type.Missing].Value2 = range;//aqui el contenido de la celda
+                    hojaCatalogos.Range["AT" + i, Type.Missing].Value2 = direccion;//aqui el contenido de la celda
 
                     return;
                 }
@@ -75,31 +75,31 @@ namespace ExcelWorkbook1.Controllers
 
         public static void DeleteDeduccionesTemporalesFromList()
         {
-            Worksheet depsheet = (Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
+            Worksheet hojaCatalogos = (Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
             Worksheet wsEmp = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
 
             int i = 2;
 
             // This read is overwritten before use; the loop reads each row again.
-            string range = ((Worksheet)depsheet).Range["AT" + i, Type.Missing].Value2 + "";
+            string direccion = hojaCatalogos.Range["AT" + i, Type.Missing].Value2 + "";
             while (true)
             {
-                if (((Worksheet)depsheet).Range["AT" + i, Type.Missing].Value2 == null)
+                if (hojaCatalogos.Range["AT" + i, Type.Missing].Value2 == null)
                 {
                     break;
                 }
                 else
                 {
-                    range = ((Worksheet)depsheet).Range["AT" + i, Type.Missing].Value2 + "";
+                    direccion = hojaCatalogos.Range["AT" + i, Type.Missing].Value2 + "";
                     // Column AT holds a cell address on EMPLEADOS; that cell's comment text and
                     // value are passed to DesactivarDeduccion, so the address must point at a cell
                     // that has a comment.
-                    DeduccionController.DesactivarDeduccion(((Worksheet)wsEmp).Range[range, Type.Missing].Comment.Text(), ((Worksheet)wsEmp).Range[range, Type.Missing].Value2 + "");
-                    ((Worksheet)depsheet).Unprotect(Missing.Value);
-                    depsheet.UsedRange.Locked = false;
-                    ((Worksheet)depsheet).Range["AT" + i, Type.Missing].Value2 = null;
-                    depsheet.UsedRange.Locked = true;
-                    ((Worksheet)depsheet).Protect(Missing.Value, Missing.Value, Missing.Value,
+                    DeduccionController.DesactivarDeduccion(wsEmp.Range[direccion, Type.Missing].Comment.Text(), wsEmp.Range[direccion, Type.Missing].Value2 + "");
+                    hojaCatalogos.Unprotect(Missing.Value);
+                    hojaCatalogos.UsedRange.Locked = false;
+                    hojaCatalogos.Range["AT" + i, Type.Missing].Value2 = null;
+                    hojaCatalogos.UsedRange.Locked = true;
+                    hojaCatalogos.Protect(Missing.Value, Missing.Value, Missing.Value,
                         Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                         Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                         Missing.Value);
@@ -119,18 +119,18 @@ namespace ExcelWorkbook1.Controllers
 
         public static void DeleteAllHorasIncapacidades()
         {
-            Worksheet depsheet = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
-            ((Worksheet)depsheet).Unprotect(Missing.Value);
-            depsheet.UsedRange.Locked = false;
+            Worksheet hojaEmpleados = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
+            hojaEmpleados.Unprotect(Missing.Value);
+            hojaEmpleados.UsedRange.Locked = false;
             int i = 2;
 
             // The bound is read again on each pass; clearing a cell can shrink UsedRange. Row 1 is
             // left alone as the header row.
-            while (i < depsheet.UsedRange.Rows.Count+1)
+            while (i < hojaEmpleados.UsedRange.Rows.Count+1)
             {
-                if(((Worksheet)depsheet).Range["HG" + i, Type.Missing].Value2 != null)
+                if(hojaEmpleados.Range["HG" + i, Type.Missing].Value2 != null)
                 {
-                    ((Worksheet)depsheet).Range["HG" + i, Type.Missing].Value2 = null;
+                    hojaEmpleados.Range["HG" + i, Type.Missing].Value2 = null;
                 }
 
                 i++;
@@ -138,11 +138,11 @@ namespace ExcelWorkbook1.Controllers
 
             i = 2;
             // Same two-based scan as for HG, applied to column HH.
-            while (i < depsheet.UsedRange.Rows.Count + 1)
+            while (i < hojaEmpleados.UsedRange.Rows.Count + 1)
             {
-                if (((Worksheet)depsheet).Range["HH" + i, Type.Missing].Value2 != null)
+                if (hojaEmpleados.Range["HH" + i, Type.Missing].Value2 != null)
                 {
-                    ((Worksheet)depsheet).Range["HH" + i, Type.Missing].Value2 = null;
+                    hojaEmpleados.Range["HH" + i, Type.Missing].Value2 = null;
                 }
 
                 i++;
@@ -150,8 +150,8 @@ namespace ExcelWorkbook1.Controllers
 
             // Locking and protecting only after both columns are cleared lets the writes above
             // succeed on the protected sheet.
-            depsheet.UsedRange.Locked = true;
-            ((Worksheet)depsheet).Protect(Missing.Value, Missing.Value, Missing.Value,
+            hojaEmpleados.UsedRange.Locked = true;
+            hojaEmpleados.Protect(Missing.Value, Missing.Value, Missing.Value,
                 Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                 Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                 Missing.Value);

@@ -15,7 +15,7 @@ namespace ExcelWorkbook1.Controllers
         {
             var responseModel = new EmpleadoNominaModel();
             var ws = (Microsoft.Office.Interop.Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
-            var range = (Microsoft.Office.Interop.Excel.Range)ws.UsedRange;
+            var range = ws.UsedRange;
             var rowCount = range.Rows.Count;
             // Row 1 is the header, so the search starts at row 2. It ends at the first row that
             // validarFila rejects and returns null if nothing matched.
@@ -152,7 +152,7 @@ namespace ExcelWorkbook1.Controllers
                     }
                     if (range.Range[$"AG{row}"].Value2 != null)
                     {
-                        responseModel.RegistroPAtronal = range.Range[$"AG{row}"].Value2 + "";
+                        responseModel.RegistroPatronal = range.Range[$"AG{row}"].Value2 + "";
                     }
                     if (range.Range[$"AH{row}"].Value2 != null)
                     {
@@ -163,13 +163,13 @@ namespace ExcelWorkbook1.Controllers
                     // A "Dias trabajados" earning overrides the days read from AF. It is then
                     // removed from the list, so it is never added into TotalPercepciones or
                     // returned as an earning.
-                    var dt = percepciones.FirstOrDefault(c => c.Concepto == "Dias trabajados");
-                    if (dt != null)
+                    var diasTrabajados = percepciones.FirstOrDefault(c => c.Concepto == "Dias trabajados");
+                    if (diasTrabajados != null)
                     {
                         // The taxed amount of that row holds a day count, not money, and may carry
                         // a half day, for example 7.5.
-                        responseModel.DiasTrabajados = dt.ImporteGravado;
-                        percepciones.Remove(dt);
+                        responseModel.DiasTrabajados = diasTrabajados.ImporteGravado;
+                        percepciones.Remove(diasTrabajados);
                     }
                     // The earnings total is the sum of taxed amounts plus the sum of exempt
                     // amounts over the remaining rows. For example, taxed 1000 and 200 with exempt
@@ -177,11 +177,11 @@ namespace ExcelWorkbook1.Controllers
                     responseModel.TotalPercepciones = percepciones.Where(c => c.Concepto != "Dias trabajados").AsEnumerable().Sum(c => c.ImporteGravado) + percepciones.AsEnumerable().Sum(c => c.ImporteExento);
 
 
-                    var deduccines = llenarDeducciones(responseModel.RowValue);
-                    responseModel.Deducciones = deduccines;
+                    var deducciones = llenarDeducciones(responseModel.RowValue);
+                    responseModel.Deducciones = deducciones;
                     // The deductions total adds exempt and taxed amounts alike. No row is filtered
                     // out here.
-                    responseModel.TotalDeducciones = deduccines.AsEnumerable().Sum(c => c.ImporteExento) + deduccines.AsEnumerable().Sum(c => c.ImporteGravado);
+                    responseModel.TotalDeducciones = deducciones.AsEnumerable().Sum(c => c.ImporteExento) + deducciones.AsEnumerable().Sum(c => c.ImporteGravado);
 
                     if (range.Range[$"HG{row}"].Value2!=null)
                     {

@@ -23,10 +23,10 @@ namespace ExcelWorkbook1.Controllers
         /// </summary>
         public static int GetNumPercepcionesEstaticas()
         {
-            Worksheet empleadoCell = Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
+            Worksheet hojaEmpleados = Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
             // Addresses given to UsedRange.Range are relative to the used range's top-left cell.
             // They match sheet addresses only when that cell is A1.
-            Range headers = empleadoCell.UsedRange.Range["BA1", "EL1"];
+            Range headers = hojaEmpleados.UsedRange.Range["BA1", "EL1"];
             int numPercepciones = 0;
 
             for (int i = 1; i < headers.Columns.Count + 1; i++)
@@ -53,12 +53,12 @@ namespace ExcelWorkbook1.Controllers
         {
             DataTable table = new DataTable();
 
-            var lastUsedRow = catalogos.UsedRange;
+            var usedRange = catalogos.UsedRange;
             // The used range's row count is taken as the last row to scan, so the block is
             // Y2:AA{count}.
-            int emptyRow = lastUsedRow.Rows.Count;
+            int lastRow = usedRange.Rows.Count;
 
-            Range busquedaCell = catalogos.Range["Y2", "AA" + emptyRow.ToString()];
+            Range busquedaCell = catalogos.Range["Y2", "AA" + lastRow.ToString()];
 
             // The block's first row, sheet row 2, supplies the column names. Data starts at block
             // row 2, which is sheet row 3.
@@ -119,9 +119,9 @@ namespace ExcelWorkbook1.Controllers
             // only after Save.
             catalogos.Unprotect(Type.Missing);
             usedRange.Locked = false;
-            int emptyRow = usedRange.Rows.Count;
+            int lastRow = usedRange.Rows.Count;
 
-            Range busquedaCell = catalogos.Range["Y2", "AA" + emptyRow.ToString()];
+            Range busquedaCell = catalogos.Range["Y2", "AA" + lastRow.ToString()];
 
             for (int i = 2; i < busquedaCell.Rows.Count + 1; i++)
             {
@@ -152,9 +152,9 @@ namespace ExcelWorkbook1.Controllers
             var usedRange = catalogos.UsedRange;
             catalogos.Unprotect(Type.Missing);
             usedRange.Locked = false;
-            int emptyRow = usedRange.Rows.Count;
+            int lastRow = usedRange.Rows.Count;
 
-            Range busquedaCell = catalogos.Range["Y2", "AA" + emptyRow.ToString()];
+            Range busquedaCell = catalogos.Range["Y2", "AA" + lastRow.ToString()];
 
             for (int i = 2; i < busquedaCell.Rows.Count + 1; i++)
             {
@@ -180,10 +180,10 @@ namespace ExcelWorkbook1.Controllers
         {
             DataTable table = new DataTable();
 
-            var lastUsedRow = catalogos.UsedRange;
-            int emptyRow = lastUsedRow.Rows.Count;
+            var usedRange = catalogos.UsedRange;
+            int lastRow = usedRange.Rows.Count;
 
-            Range busquedaCell = catalogos.Range["Y2", "AA" + emptyRow.ToString()];
+            Range busquedaCell = catalogos.Range["Y2", "AA" + lastRow.ToString()];
 
             for (int i = 1; i < busquedaCell.Columns.Count + 1; i++)
             {
@@ -220,10 +220,10 @@ namespace ExcelWorkbook1.Controllers
                 int emptyRow = 2;
                 DataTable table = new DataTable();
 
-                var lastUsedRow = catalogos.UsedRange;
+                var usedRange = catalogos.UsedRange;
                 catalogos.Unprotect(Type.Missing);
-                lastUsedRow.Locked = false;
-                int lastRow = lastUsedRow.Rows.Count;
+                usedRange.Locked = false;
+                int lastRow = usedRange.Rows.Count;
 
                 // Only Y:Z are read here, since the status is not needed to find the next free
                 // row.
@@ -254,13 +254,13 @@ namespace ExcelWorkbook1.Controllers
                 // header row.
                 emptyRow++;
 
-                lastUsedRow.Range["Y" + emptyRow].Value2 = item.Clave;
-                lastUsedRow.Range["Z" + emptyRow].Value2 = item.Descripcion;
-                lastUsedRow.Range["AA" + emptyRow].Value2 = item.Status.ToString();
+                usedRange.Range["Y" + emptyRow].Value2 = item.Clave;
+                usedRange.Range["Z" + emptyRow].Value2 = item.Descripcion;
+                usedRange.Range["AA" + emptyRow].Value2 = item.Status.ToString();
                 Globals.ThisWorkbook.Save();
 
                 MessageBox.Show("Guardado exitosamente");
-                lastUsedRow.Locked = true;
+                usedRange.Locked = true;
                 catalogos.Protect();
             }
             else
@@ -280,10 +280,10 @@ namespace ExcelWorkbook1.Controllers
                 int emptyRow = 1;
                 DataTable table = new DataTable();
 
-                var lastUsedRow = catalogos.UsedRange;
+                var usedRange = catalogos.UsedRange;
                 catalogos.Unprotect(Type.Missing);
-                lastUsedRow.Locked = false;
-                int lastRow = lastUsedRow.Rows.Count;
+                usedRange.Locked = false;
+                int lastRow = usedRange.Rows.Count;
 
                 Range busquedaCell = catalogos.Range["Y2", "AA" + lastRow.ToString()];
 
@@ -310,16 +310,16 @@ namespace ExcelWorkbook1.Controllers
                 }
                 emptyRow++;
 
-                lastUsedRow.Range["Y" + (emptyRow + 1)].Value2 = "'016";
-                lastUsedRow.Range["Z" + (emptyRow + 1)].Value2 = descripcion;
-                lastUsedRow.Range["AA" + (emptyRow + 1)].Value2 = StatusPercepcionDeduccion.ACTIVO.ToString();
+                usedRange.Range["Y" + (emptyRow + 1)].Value2 = "'016";
+                usedRange.Range["Z" + (emptyRow + 1)].Value2 = descripcion;
+                usedRange.Range["AA" + (emptyRow + 1)].Value2 = StatusPercepcionDeduccion.ACTIVO.ToString();
                 // The new concept is added to the employees before the save, so both changes are
                 // saved together.
                 NominaController.AddPercepcionToEmpleado("016", descripcion);
                 Globals.ThisWorkbook.Save();
 
                 MessageBox.Show("Guardado exitosamente");
-                lastUsedRow.Locked = true;
+                usedRange.Locked = true;
                 catalogos.Protect();
             }
             else

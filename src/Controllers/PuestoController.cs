@@ -26,24 +26,24 @@ namespace ExcelWorkbook1.Controllers
 
             // Range starts at F2, so its first row supplies the DataTable column names and data is
             // read from its second row on.
-            Excel.Range Dr = catalogos.Range["F2", "H" + NumberOfRows];
-            for (int i = 1; i < Dr.Columns.Count + 1; i++)
-                tablaPuestos.Columns.Add(Dr.Columns.Cells[i].Text);
+            Excel.Range rangoPuestos = catalogos.Range["F2", "H" + NumberOfRows];
+            for (int i = 1; i < rangoPuestos.Columns.Count + 1; i++)
+                tablaPuestos.Columns.Add(rangoPuestos.Columns.Cells[i].Text);
 
-            for (int k = 2; k < Dr.Rows.Count + 1; k++)
+            for (int k = 2; k < rangoPuestos.Rows.Count + 1; k++)
             {
-                List<string> rRows = new List<string>();
+                List<string> contenidoFila = new List<string>();
 
-                for (int j = 1; j < Dr.Columns.Count + 1; j++)
-                    rRows.Add(Dr.Cells[k, j].Text);
+                for (int j = 1; j < rangoPuestos.Columns.Count + 1; j++)
+                    contenidoFila.Add(rangoPuestos.Cells[k, j].Text);
 
                 // Reading stops at the first row whose key and description are both blank; rows
                 // after that gap are not returned.
-                if (string.IsNullOrEmpty(rRows[0].ToString()) && string.IsNullOrEmpty(rRows[1].ToString()))
+                if (string.IsNullOrEmpty(contenidoFila[0].ToString()) && string.IsNullOrEmpty(contenidoFila[1].ToString()))
                 {
                     break;
                 }
-                tablaPuestos.Rows.Add(rRows.ToArray());
+                tablaPuestos.Rows.Add(contenidoFila.ToArray());
             }
             return tablaPuestos;
         }
@@ -66,18 +66,18 @@ namespace ExcelWorkbook1.Controllers
                     catalogos.Unprotect();
                     UsedRange.Locked = false;
 
-                    Excel.Range Dr = catalogos.UsedRange.get_Range("F1", "H" + UsedRange.Rows.Count);
+                    Excel.Range rangoPuestos = catalogos.UsedRange.get_Range("F1", "H" + UsedRange.Rows.Count);
 
 
                     // Scans for the first blank key from range row 2 down to the row below the last
                     // used row, which is always blank, so the new position is always written.
-                    for (int i = 2; i <= Dr.Rows.Count + 1; i++)
+                    for (int i = 2; i <= rangoPuestos.Rows.Count + 1; i++)
                     {
-                        if (Dr.Cells[i, 1].Text == "" || Dr.Cells[i, 1].Text == null)
+                        if (rangoPuestos.Cells[i, 1].Text == "" || rangoPuestos.Cells[i, 1].Text == null)
                         {
-                            Dr.Cells[i, 1].Value2 = item.Clave;
-                            Dr.Cells[i, 2].Value2 = item.Descripcion;
-                            Dr.Cells[i, 3].Value2 = item.Departamento;
+                            rangoPuestos.Cells[i, 1].Value2 = item.Clave;
+                            rangoPuestos.Cells[i, 2].Value2 = item.Descripcion;
+                            rangoPuestos.Cells[i, 3].Value2 = item.Departamento;
                             break;
                         }
                     }
@@ -102,20 +102,20 @@ namespace ExcelWorkbook1.Controllers
             Excel.Worksheet ws = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
 
             int NumberOfRows = ws.UsedRange.Rows.Count;
-            Excel.Range Dr = ws.Range["F3", "H" + NumberOfRows];
+            Excel.Range rangoPuestos = ws.Range["F3", "H" + NumberOfRows];
 
             ws.Unprotect();
-            Dr.Locked = false;            
+            rangoPuestos.Locked = false;            
             // Clears existing rows until the first row with any blank or null field, so rows past
             // a gap are left in place.
-            for (int p = 1; p <= Dr.Rows.Count; p++)
+            for (int p = 1; p <= rangoPuestos.Rows.Count; p++)
             {
-                if (Dr.Cells[p, 1].Value2 != null && Dr.Cells[p, 2].Value2 != null && Dr.Cells[p, 3].Value2 != null
-                    && Dr.Cells[p, 1].Value2.ToString() != "" && Dr.Cells[p, 2].Value2.ToString() != "" && Dr.Cells[p, 3].Value2.ToString() != "")
+                if (rangoPuestos.Cells[p, 1].Value2 != null && rangoPuestos.Cells[p, 2].Value2 != null && rangoPuestos.Cells[p, 3].Value2 != null
+                    && rangoPuestos.Cells[p, 1].Value2.ToString() != "" && rangoPuestos.Cells[p, 2].Value2.ToString() != "" && rangoPuestos.Cells[p, 3].Value2.ToString() != "")
                 {
-                    Dr.Cells[p, 1].Value2 = "";
-                    Dr.Cells[p, 2].Value2 = "";
-                    Dr.Cells[p, 3].Value2 = "";
+                    rangoPuestos.Cells[p, 1].Value2 = "";
+                    rangoPuestos.Cells[p, 2].Value2 = "";
+                    rangoPuestos.Cells[p, 3].Value2 = "";
                 }
                 else
                 {
@@ -126,14 +126,14 @@ namespace ExcelWorkbook1.Controllers
             // department.
             if (tablaPuestos.Rows.Count > 0)
             {
-                for (int unpu = 1; unpu <= tablaPuestos.Rows.Count; unpu++)
+                for (int i = 1; i <= tablaPuestos.Rows.Count; i++)
                 {
-                    Dr.Cells[unpu, 1].Value2 = tablaPuestos.Rows[unpu - 1].ItemArray[0].ToString();
-                    Dr.Cells[unpu, 2].Value2 = tablaPuestos.Rows[unpu - 1].ItemArray[1].ToString();
-                    Dr.Cells[unpu, 3].Value2 = tablaPuestos.Rows[unpu - 1].ItemArray[2].ToString();
+                    rangoPuestos.Cells[i, 1].Value2 = tablaPuestos.Rows[i - 1].ItemArray[0].ToString();
+                    rangoPuestos.Cells[i, 2].Value2 = tablaPuestos.Rows[i - 1].ItemArray[1].ToString();
+                    rangoPuestos.Cells[i, 3].Value2 = tablaPuestos.Rows[i - 1].ItemArray[2].ToString();
                 }
             }
-            Dr.Locked = true;
+            rangoPuestos.Locked = true;
             ws.Protect();
         }
     }

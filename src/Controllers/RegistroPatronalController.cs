@@ -24,34 +24,34 @@ namespace ExcelWorkbook1.Controllers
         /// </summary>
         public static DataTable GetRegistrosPatronales()
         {
-            var tablaDepartamentos = new DataTable();
+            var tablaRegistros = new DataTable();
 
             // The row count is used as the last sheet row, which holds only while the used range
             // starts at row 1.
             var rows = catalogos.UsedRange.Rows.Count;
 
-            var rangoDepartamentos = catalogos.Range["AM2", $"AN{rows}"];
+            var rangoRegistros = catalogos.Range["AM2", $"AN{rows}"];
 
-            for (int i = 1; i < rangoDepartamentos.Columns.Count + 1; i++)
-                tablaDepartamentos.Columns.Add(rangoDepartamentos.Columns.Cells[i].Text);
+            for (int i = 1; i < rangoRegistros.Columns.Count + 1; i++)
+                tablaRegistros.Columns.Add(rangoRegistros.Columns.Cells[i].Text);
 
-            for (int i = 2;  i <  rangoDepartamentos.Rows.Count + 1; i++)
+            for (int i = 2;  i <  rangoRegistros.Rows.Count + 1; i++)
             {
-                List<string> contenidoFilaDepartamento = new List<string>();
-                for (int j = 1; j < rangoDepartamentos.Columns.Count + 1; j++)
+                List<string> contenidoFilaRegistro = new List<string>();
+                for (int j = 1; j < rangoRegistros.Columns.Count + 1; j++)
                 {
-                    contenidoFilaDepartamento.Add(rangoDepartamentos.Cells[i,j].Text);
+                    contenidoFilaRegistro.Add(rangoRegistros.Cells[i,j].Text);
                 }
                 // Reading stops at the first row whose key and name are both empty. A row with
                 // just one of the two filled is still kept.
-                if (String.IsNullOrEmpty(contenidoFilaDepartamento[0].ToString()) && String.IsNullOrEmpty(contenidoFilaDepartamento[1].ToString()))
+                if (String.IsNullOrEmpty(contenidoFilaRegistro[0].ToString()) && String.IsNullOrEmpty(contenidoFilaRegistro[1].ToString()))
                     break;
-                tablaDepartamentos.Rows.Add(contenidoFilaDepartamento.ToArray());
+                tablaRegistros.Rows.Add(contenidoFilaRegistro.ToArray());
 
             }
 
 
-            return tablaDepartamentos;
+            return tablaRegistros;
         }
 
         public static void AddRegistroPatronal(DepartamentoModel item)
@@ -69,17 +69,17 @@ namespace ExcelWorkbook1.Controllers
                     catalogos.Unprotect(Type.Missing);
                     catalogos.UsedRange.Locked = false;
 
-                    var columnDepartamentos = catalogos.UsedRange.Range["AM1", $"AN{rows}"];
+                    var rangoRegistros = catalogos.UsedRange.Range["AM1", $"AN{rows}"];
 
                     // Because this range starts at AM1, index j maps straight to sheet row j. The
                     // entry goes into the first row whose key cell is blank, at the latest the row
                     // below the used range.
                     for (int j = 2;  j <= rows + 1; j++)
                     {
-                        if (columnDepartamentos.Cells[j, 1].Text == "" || columnDepartamentos.Cells[j, 1].Text == null) 
+                        if (rangoRegistros.Cells[j, 1].Text == "" || rangoRegistros.Cells[j, 1].Text == null) 
                         { 
-                            (columnDepartamentos.Cells[j, 1]).Value2 = item.Clave;
-                            (columnDepartamentos.Cells[j, 2]).Value2 = item.Nombre;
+                            (rangoRegistros.Cells[j, 1]).Value2 = item.Clave;
+                            (rangoRegistros.Cells[j, 2]).Value2 = item.Nombre;
                             break;
                         }
                             
@@ -111,20 +111,20 @@ namespace ExcelWorkbook1.Controllers
 
             // Starts at AM3, the first data row, so the header row is never cleared or
             // overwritten.
-            var columnDepartamentos = worksheet.Range["AM3", $"AN{maxRows}"];
+            var rangoRegistros = worksheet.Range["AM3", $"AN{maxRows}"];
 
             worksheet.Unprotect(Type.Missing);
 
-            columnDepartamentos.Locked = false;
+            rangoRegistros.Locked = false;
 
             // Clearing stops at the first row where either cell is empty.
-            for (int i = 1; i <= columnDepartamentos.Rows.Count; i++)
+            for (int i = 1; i <= rangoRegistros.Rows.Count; i++)
             {
-                if (columnDepartamentos.Cells[i, 1].Value2 != null && columnDepartamentos.Cells[i, 2].Value2 != null
-                    && columnDepartamentos.Cells[i, 1].Value2.ToString() != "" && columnDepartamentos.Cells[i, 2].Value2.ToString() != "")
+                if (rangoRegistros.Cells[i, 1].Value2 != null && rangoRegistros.Cells[i, 2].Value2 != null
+                    && rangoRegistros.Cells[i, 1].Value2.ToString() != "" && rangoRegistros.Cells[i, 2].Value2.ToString() != "")
                 {
-                    (columnDepartamentos.Cells[i, 1]).Value2 = "";
-                    (columnDepartamentos.Cells[i, 2]).Value2 = "";
+                    (rangoRegistros.Cells[i, 1]).Value2 = "";
+                    (rangoRegistros.Cells[i, 2]).Value2 = "";
                 }
                 else
                     break;
@@ -135,11 +135,11 @@ namespace ExcelWorkbook1.Controllers
             if(tablaRegistrosPatronales.Rows.Count > 0)
                 for (int i = 1; i <= tablaRegistrosPatronales.Rows.Count; i++)
                 {
-                    (columnDepartamentos.Cells[i, 1]).Value2 = tablaRegistrosPatronales.Rows[i-1].ItemArray[0].ToString();
-                    (columnDepartamentos.Cells[i, 2]).Value2 = tablaRegistrosPatronales.Rows[i-1].ItemArray[1].ToString();
+                    (rangoRegistros.Cells[i, 1]).Value2 = tablaRegistrosPatronales.Rows[i-1].ItemArray[0].ToString();
+                    (rangoRegistros.Cells[i, 2]).Value2 = tablaRegistrosPatronales.Rows[i-1].ItemArray[1].ToString();
                 }   
 
-            columnDepartamentos.Locked = true;
+            rangoRegistros.Locked = true;
 
             worksheet.Protect();
         }

@@ -12,7 +12,7 @@ namespace ExcelWorkbook1.Controllers
 {
     public static class TemporalesController
     {        
-        public static void addHorasExtra(string rowHoras, NominaHorasExtra item)
+        public static void addHorasExtra(string celdaHoras, NominaHorasExtra item)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             // The sheet is looked up by its name "EMPLEADOS"; a renamed or missing sheet makes
@@ -26,17 +26,17 @@ namespace ExcelWorkbook1.Controllers
             rgn.Locked = false;
             // An empty cell starts a one-element array, so the cell always holds a JSON array and
             // never a bare object.
-            if (rgn.get_Range(rowHoras).Value2 == null)
+            if (rgn.get_Range(celdaHoras).Value2 == null)
             {
                 NominaHorasExtra[] lista = { item };
-                rgn.get_Range(rowHoras).Value2 = JsonConvert.SerializeObject(lista);
+                rgn.get_Range(celdaHoras).Value2 = JsonConvert.SerializeObject(lista);
             }
             else
             {
                 // The cell holds a JSON array of all entries for this employee; the new item is
                 // appended at the end, so an existing list of 2 becomes a list of 3 with the new
                 // item at index 2.
-                NominaHorasExtra[] actualHoras = JsonConvert.DeserializeObject<NominaHorasExtra[]>(rgn.get_Range(rowHoras).Value2.ToString());
+                NominaHorasExtra[] actualHoras = JsonConvert.DeserializeObject<NominaHorasExtra[]>(rgn.get_Range(celdaHoras).Value2.ToString());
                 NominaHorasExtra[] listaHoras = new NominaHorasExtra[actualHoras.Count() + 1];
                 for (int i = 0; i < actualHoras.Count(); i++)
                 {
@@ -44,7 +44,7 @@ namespace ExcelWorkbook1.Controllers
                 }
                 listaHoras[actualHoras.Count()] = item;
                 
-                rgn.get_Range(rowHoras).Value2 = JsonConvert.SerializeObject(listaHoras);
+                rgn.get_Range(celdaHoras).Value2 = JsonConvert.SerializeObject(listaHoras);
             }
 
             rgn.Locked = true;
@@ -53,29 +53,29 @@ namespace ExcelWorkbook1.Controllers
             sheet.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
         }
 
-        public static void addPercepcionTemporal(string rowPercepcion, IncidenciaModel item)
+        public static void addPercepcionTemporal(string celdaPercepcion, IncidenciaModel item)
         {
             Worksheet sheet = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
             Microsoft.Office.Interop.Excel.Range rgn = sheet.UsedRange;
             sheet.Unprotect(Missing.Value);
             rgn.Locked = false;
-            if (rgn.get_Range(rowPercepcion).Value2 == null)
+            if (rgn.get_Range(celdaPercepcion).Value2 == null)
             {
                 // Si esta vacia
                 IncidenciaModel[] lista = { item };
-                rgn.get_Range(rowPercepcion).Value2 = JsonConvert.SerializeObject(lista);
+                rgn.get_Range(celdaPercepcion).Value2 = JsonConvert.SerializeObject(lista);
             }
             else
             {
                 // Si tiene algo
-                IncidenciaModel[] percepcionesActuales = JsonConvert.DeserializeObject<IncidenciaModel[]>(rgn.get_Range(rowPercepcion).Value2.ToString());
+                IncidenciaModel[] percepcionesActuales = JsonConvert.DeserializeObject<IncidenciaModel[]>(rgn.get_Range(celdaPercepcion).Value2.ToString());
                 IncidenciaModel[] listaPercepciones = new IncidenciaModel[percepcionesActuales.Count() + 1];
                 for (int i = 0; i < percepcionesActuales.Count(); i++)
                 {
                     listaPercepciones[i] = percepcionesActuales[i];
                 }
                 listaPercepciones[percepcionesActuales.Count()] = item;
-                rgn.get_Range(rowPercepcion).Value2 = JsonConvert.SerializeObject(listaPercepciones);
+                rgn.get_Range(celdaPercepcion).Value2 = JsonConvert.SerializeObject(listaPercepciones);
 
 
             }
@@ -84,7 +84,7 @@ namespace ExcelWorkbook1.Controllers
         }
 
 
-        public static void updatePercepcionTemporal(string rowPercepcion, IncidenciaModel item)
+        public static void updatePercepcionTemporal(string celdaPercepcion, IncidenciaModel item)
         {
             Worksheet sheet = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
             Microsoft.Office.Interop.Excel.Range rgn = sheet.UsedRange;
@@ -92,7 +92,7 @@ namespace ExcelWorkbook1.Controllers
             rgn.Locked = false;
             // Updating a cell with no entries is an error; Locked is restored and the sheet
             // reprotected before the exception propagates.
-            if (rgn.get_Range(rowPercepcion).Value2 == null)
+            if (rgn.get_Range(celdaPercepcion).Value2 == null)
             {
                 // Si esta vacia
                 rgn.Locked = true;
@@ -102,7 +102,7 @@ namespace ExcelWorkbook1.Controllers
             else
             {
                 // Si tiene algo
-                IncidenciaModel[] percepcionesActuales = JsonConvert.DeserializeObject<IncidenciaModel[]>(rgn.get_Range(rowPercepcion).Value2.ToString());
+                IncidenciaModel[] percepcionesActuales = JsonConvert.DeserializeObject<IncidenciaModel[]>(rgn.get_Range(celdaPercepcion).Value2.ToString());
                 int index = 0;
                 foreach (var row in percepcionesActuales)
                 {
@@ -121,7 +121,7 @@ namespace ExcelWorkbook1.Controllers
                 }
                 // The array is written back even when no entry matched, so an unknown item leaves
                 // the cell's entries as they were and nothing is appended.
-                rgn.get_Range(rowPercepcion).Value2 = JsonConvert.SerializeObject(percepcionesActuales);
+                rgn.get_Range(celdaPercepcion).Value2 = JsonConvert.SerializeObject(percepcionesActuales);
             }
             rgn.Locked = true;
             sheet.Protect(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
@@ -131,13 +131,13 @@ namespace ExcelWorkbook1.Controllers
         {
         }
 
-        public static IncidenciaModel[] GetPercepcionesTemporales(string row)
+        public static IncidenciaModel[] GetPercepcionesTemporales(string celdaPercepciones)
         {
             Worksheet sheet = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
             Microsoft.Office.Interop.Excel.Range rgn = sheet.UsedRange;
             // The cell value is cast straight to string, so a cell holding a number or another
             // non-text Value2 makes this cast throw instead of returning null.
-            string json = (string)rgn.get_Range(row).Value2;
+            string json = (string)rgn.get_Range(celdaPercepciones).Value2;
             if (string.IsNullOrEmpty(json))
             {
                 // Returns null rather than an empty array when the cell has no entries, so callers
@@ -146,8 +146,7 @@ namespace ExcelWorkbook1.Controllers
             }
             else
             {
-                IncidenciaModel[] actualPercepciones = JsonConvert.DeserializeObject<IncidenciaModel[]>(json);
-                return actualPercepciones;
+                return JsonConvert.DeserializeObject<IncidenciaModel[]>(json);
             }
         }
 
@@ -167,13 +166,13 @@ namespace ExcelWorkbook1.Controllers
             {
                 // Same append pattern as the hours and earnings cells: read the array, copy it
                 // into one larger, put the new entry last, and write the whole array back as JSON.
-                NominaIncapacidad[] incapacidad = JsonConvert.DeserializeObject<NominaIncapacidad[]>(rgn.get_Range(celdaIncapacidades).Value2.ToString());
-                NominaIncapacidad[] lista = new NominaIncapacidad[incapacidad.Count() + 1];
-                for(int i = 0; i < incapacidad.Count(); i++)
+                NominaIncapacidad[] incapacidadesActuales = JsonConvert.DeserializeObject<NominaIncapacidad[]>(rgn.get_Range(celdaIncapacidades).Value2.ToString());
+                NominaIncapacidad[] lista = new NominaIncapacidad[incapacidadesActuales.Count() + 1];
+                for(int i = 0; i < incapacidadesActuales.Count(); i++)
                 {
-                    lista[i] = incapacidad[i];
+                    lista[i] = incapacidadesActuales[i];
                 }
-                lista[incapacidad.Count()] = item;
+                lista[incapacidadesActuales.Count()] = item;
                 rgn.get_Range(celdaIncapacidades).Value2 = JsonConvert.SerializeObject(lista);
             }
             rgn.Locked = true;
@@ -200,8 +199,8 @@ namespace ExcelWorkbook1.Controllers
                 {
                     // Each entry becomes one row of three text columns; the grid shows the values
                     // through their ToString text, not their typed values.
-                    NominaIncapacidad[] contratoDias = JsonConvert.DeserializeObject<NominaIncapacidad[]>(rgn.get_Range(celdaIncapacidades).Value2.ToString());
-                    foreach (NominaIncapacidad e in contratoDias)
+                    NominaIncapacidad[] incapacidades = JsonConvert.DeserializeObject<NominaIncapacidad[]>(rgn.get_Range(celdaIncapacidades).Value2.ToString());
+                    foreach (NominaIncapacidad e in incapacidades)
                     {
                         dt.Rows.Add(e.DiasIncapacidad.ToString(), e.TipoIncapacidad.ToString(), e.Descuento.ToString());
                     }
@@ -240,8 +239,8 @@ namespace ExcelWorkbook1.Controllers
 
                 if (rgn.get_Range(celdaHorasExtras).Value2 != null)
                 {
-                    NominaHorasExtra[] contratoDias = JsonConvert.DeserializeObject<NominaHorasExtra[]>(rgn.get_Range(celdaHorasExtras).Value2.ToString());
-                    foreach (NominaHorasExtra e in contratoDias)
+                    NominaHorasExtra[] horasExtras = JsonConvert.DeserializeObject<NominaHorasExtra[]>(rgn.get_Range(celdaHorasExtras).Value2.ToString());
+                    foreach (NominaHorasExtra e in horasExtras)
                     {
                         dt.Rows.Add(e.Dias.ToString(), e.TipoHoras.ToString(), e.HorasExtra.ToString(), e.ImportePagado.ToString());
                     }

@@ -20,10 +20,10 @@ namespace ExcelWorkbook1.Controllers
             Range rng = hoja.UsedRange;
             // Columns BA:CO are matched against the headings of rangoPercepcionesHistorico in the
             // first loop.
-            Range rngDeduccionesHistorico = rng.Range["BA1", "CO" + rng.Rows.Count];
+            Range rngPercepcionesEmpleado = rng.Range["BA1", "CO" + rng.Rows.Count];
             // Columns EP:FM are matched against the headings of rangoDeduccionesHistorico in the
             // second loop.
-            Range rngPercepcionesHistorico = rng.Range["EP1", "FM" + rng.Rows.Count];
+            Range rngDeduccionesEmpleado = rng.Range["EP1", "FM" + rng.Rows.Count];
 
             int filaEmpleado = 0;
             int r = 0;
@@ -40,22 +40,22 @@ namespace ExcelWorkbook1.Controllers
             if (filaEmpleado == 0) return;
 
             int c = 0;
-            for (c = 1; c <= rngDeduccionesHistorico.Columns.Count; c++)
+            for (c = 1; c <= rngPercepcionesEmpleado.Columns.Count; c++)
             {
                 // Cells[c] indexes the first row while c is within the column count, so this reads
                 // the stored heading. The first empty heading ends the scan.
-                if (rngDeduccionesHistorico.Cells[c].Value != null)
+                if (rngPercepcionesEmpleado.Cells[c].Value != null)
                 {
                     int i = 0;
                     for (i = 1; i <= (rangoPercepcionesHistorico.Columns.Count); i++)
                     {
                         // Empty stored values are skipped, so the target cell keeps its previous
                         // content.
-                        if (rngDeduccionesHistorico.Rows[filaEmpleado].Cells[c].Value != null && rngDeduccionesHistorico.Cells[c].Value.ToString() == rangoPercepcionesHistorico.Cells[i].Value.ToString())
+                        if (rngPercepcionesEmpleado.Rows[filaEmpleado].Cells[c].Value != null && rngPercepcionesEmpleado.Cells[c].Value.ToString() == rangoPercepcionesHistorico.Cells[i].Value.ToString())
                         {
                             // The value is written as text into row fila - 1 of the target range,
                             // counted from its top row.
-                            rangoPercepcionesHistorico.Rows[fila - 1].Cells[i].Value2 = rngDeduccionesHistorico.Rows[filaEmpleado].Cells[c].Value.ToString();
+                            rangoPercepcionesHistorico.Rows[fila - 1].Cells[i].Value2 = rngPercepcionesEmpleado.Rows[filaEmpleado].Cells[c].Value.ToString();
                             break;
                         }
                     }
@@ -67,16 +67,16 @@ namespace ExcelWorkbook1.Controllers
             }
 
             int q = 0;
-            for (q = 1; q <= (rngPercepcionesHistorico.Columns.Count); q++)
+            for (q = 1; q <= (rngDeduccionesEmpleado.Columns.Count); q++)
             {
-                if (rngPercepcionesHistorico.Cells[q].Value != null)
+                if (rngDeduccionesEmpleado.Cells[q].Value != null)
                 {
                     int x = 0;
                     for (x = 1; x <= (rangoDeduccionesHistorico.Columns.Count); x++)
                     {
-                        if (rngPercepcionesHistorico.Rows[filaEmpleado].Cells[q].Value != null && rngPercepcionesHistorico.Cells[q].Value.ToString() == rangoDeduccionesHistorico.Cells[x].Value.ToString())
+                        if (rngDeduccionesEmpleado.Rows[filaEmpleado].Cells[q].Value != null && rngDeduccionesEmpleado.Cells[q].Value.ToString() == rangoDeduccionesHistorico.Cells[x].Value.ToString())
                         {
-                            rangoDeduccionesHistorico.Rows[fila - 1].Cells[x].Value2 = rngPercepcionesHistorico.Rows[filaEmpleado].Cells[q].Value.ToString();
+                            rangoDeduccionesHistorico.Rows[fila - 1].Cells[x].Value2 = rngDeduccionesEmpleado.Rows[filaEmpleado].Cells[q].Value.ToString();
                             break;
                         }
                     }

@@ -21,7 +21,7 @@ namespace ExcelWorkbook1.Controllers
         public static Exc.Worksheet configuracion = (Exc.Worksheet)Globals.ThisWorkbook.Worksheets["CONFIGURACION"];
         public static Exc.Range usedRangeConfiguracion = configuracion.UsedRange;
         public static string default_rootDirectory = "";
-        internal static Thread t;
+        internal static Thread hiloProgreso;
         public static string Timbrar(string user, string password, string endpoint, string extras, Comprobante comprobante, EmpleadoNominaModel empleado, int index)
         {
             #region Parametros Default
@@ -82,18 +82,15 @@ namespace ExcelWorkbook1.Controllers
                         string dia = DateTime.Now.Day.ToString();
                         string fileName = year + mes + dia + "_" + empleado.RFC + "_";
                         var comprobantesFolder = default_rootDirectory + default_folderName;
-                        bool existFolderComprobantes = System.IO.Directory.Exists(comprobantesFolder);
-                        if (!existFolderComprobantes)
+                        if (!System.IO.Directory.Exists(comprobantesFolder))
                             System.IO.Directory.CreateDirectory(comprobantesFolder);
 
                         var yearFolder = comprobantesFolder + "\\" + year;
-                        bool existFolderYear = System.IO.Directory.Exists(yearFolder);
-                        if (!existFolderYear)
+                        if (!System.IO.Directory.Exists(yearFolder))
                             System.IO.Directory.CreateDirectory(yearFolder);
 
                         var mesFolder = yearFolder + "\\" + mes;
-                        bool existFoldermes = System.IO.Directory.Exists(mesFolder);
-                        if (!existFoldermes)
+                        if (!System.IO.Directory.Exists(mesFolder))
                             System.IO.Directory.CreateDirectory(mesFolder);
 
                         if (result.Type.ToLower() == "xml")// Guardar el XML en la carpeta de comprobantes + fecha + UUID 
@@ -147,7 +144,7 @@ namespace ExcelWorkbook1.Controllers
             }
             catch (Exception ex)
             {
-                t.Abort();
+                hiloProgreso.Abort();
 
                 System.Windows.Forms.MessageBox.Show("Error: " + ex.Message + "..." + ex.ToString());
                 return ex.Message;

@@ -160,10 +160,10 @@ namespace ExcelWorkbook1.Controllers
 
             return r;
         }
-        public static string SerializeToXml(object input, string npace)
+        public static string SerializeToXml(object input, string defaultNamespace)
         {
             // The namespace becomes the default namespace for the serialized root.
-            XmlSerializer xmlSerializer = new XmlSerializer(input.GetType(), npace);
+            XmlSerializer xmlSerializer = new XmlSerializer(input.GetType(), defaultNamespace);
             string executionRes = string.Empty;
 
             using (var ms = new MemoryStream())

@@ -20,8 +20,8 @@ namespace ExcelWorkbook1.Controllers
         {
             // The progress display runs on its own thread while this loop blocks the calling
             // thread.
-            t = new Thread(ShowProgress);
-            t.Start();
+            hiloProgreso = new Thread(ShowProgress);
+            hiloProgreso.Start();
 
             var worksheet = Globals.ThisWorkbook.Worksheets["NOMINA"] as Excel.Worksheet;
             var usedRange = worksheet.UsedRange;
@@ -34,7 +34,7 @@ namespace ExcelWorkbook1.Controllers
             // The password cell holds Base64 text. Appending "" turns an empty cell into an empty
             // string before decoding.
             var pwd = Helper.DecodeFrom64(usedRangeConfiguracion.get_Range("E4").Value2 + "");
-            string strPK12 = usedRangeConfiguracion.get_Range("E2").Value2;
+            string endpoint = usedRangeConfiguracion.get_Range("E2").Value2;
             var xml = string.Empty;
 
             // In retry mode only rows marked TimbradoFallido are rebuilt and sent. Otherwise the
@@ -283,8 +283,8 @@ namespace ExcelWorkbook1.Controllers
                 Nomina nomina = new Nomina();
                 nomina.Version = "1.1";
 
-                if (emp.RegistroPAtronal != null) {
-                    nomina.RegistroPatronal = emp.RegistroPAtronal;
+                if (emp.RegistroPatronal != null) {
+                    nomina.RegistroPatronal = emp.RegistroPatronal;
                 }
 
                 nomina.NumEmpleado = emp.Clave;
@@ -313,7 +313,7 @@ namespace ExcelWorkbook1.Controllers
                 
                 nomina.PeriodicidadPago = emp.PeriodicidadPago;
                 // NumDiasPagados is a decimal, so fractional days worked are kept.
-                nomina.NumDiasPagados = (decimal)emp.DiasTrabajados;
+                nomina.NumDiasPagados = emp.DiasTrabajados;
                 nomina.FechaPago = emp.FechaPago;
                 nomina.FechaInicialPago = emp.FechaInicialPago;
                 nomina.FechaFinalPago = emp.FechaFinalPago;
@@ -446,16 +446,16 @@ namespace ExcelWorkbook1.Controllers
                 // as it reads back from the generated XML rather than the one built above.
                 xml = SerializeFiscalDocument.Invoice(objInvoice);
 
-                var fatt = Serializer.DeserializeObject<Comprobante>(xml);
+                var comprobanteLeido = Serializer.DeserializeObject<Comprobante>(xml);
 
-                string strXMLStamp = WebServiceController.Timbrar(usr, pwd, strPK12, "", fatt, emp, offsetErroneos);
+                string errorTimbrado = WebServiceController.Timbrar(usr, pwd, endpoint, "", comprobanteLeido, emp, offsetErroneos);
 
 
 
                 // Timbrar signals success with an empty string. Any other text is treated as the
                 // stamping error and is written after the status in column R. On success, column R
                 // gets the status and column E gets "serie - folio".
-                if (string.IsNullOrEmpty(strXMLStamp))
+                if (string.IsNullOrEmpty(errorTimbrado))
                 {
                     countTimbred++;
                     NominaController.globalListaNomina[offsetErroneos].status = StatusTimbrado.Timbrado;
@@ -473,7 +473,7 @@ namespace ExcelWorkbook1.Controllers
                 {
                     countNotTimbred++;
                     NominaController.globalListaNomina[offsetErroneos].status = StatusTimbrado.TimbradoFallido;
-                    usedRange.get_Range("R" + NominaController.globalListaNomina[offsetErroneos].RowValueNomina).Value2 = NominaController.globalListaNomina[offsetErroneos].status + ": " + strXMLStamp;
+                    usedRange.get_Range("R" + NominaController.globalListaNomina[offsetErroneos].RowValueNomina).Value2 = NominaController.globalListaNomina[offsetErroneos].status + ": " + errorTimbrado;
                 }
 
 
@@ -484,8 +484,8 @@ namespace ExcelWorkbook1.Controllers
 
             // The progress window thread started at entry is stopped here once all rows have been
             // processed.
-            if (t.IsAlive)
-                t.Abort();
+            if (hiloProgreso.IsAlive)
+                hiloProgreso.Abort();
 
             // nomElements is the size of the whole global list, even in retry mode where fewer
             // rows are sent.

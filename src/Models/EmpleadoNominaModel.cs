@@ -296,11 +296,7 @@ namespace ExcelWorkbook1.Models {
             }
         }
         
-        /// <summary>
-        /// The capital A in the name is part of the public name, so renaming it breaks every
-        /// caller.
-        /// </summary>
-        public string RegistroPAtronal {
+        public string RegistroPatronal {
             get {
                 return this.registroPatronal;
             }

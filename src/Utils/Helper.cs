@@ -17,29 +17,29 @@ namespace ExcelWorkbook1.Utils
 
         public static List<EmpleadoKeyValue> GetCombo(string celdaClave, string celdaDescripcion, int initRow, bool agregarCeros)
         {
-            var mySheet = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
-            var RR = mySheet.UsedRange;
-            var listaEmpledos = new List<EmpleadoKeyValue>();
+            var hojaCatalogos = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
+            var rangoCatalogos = hojaCatalogos.UsedRange;
+            var listaCatalogo = new List<EmpleadoKeyValue>();
 
             // Reading stops at the first row where the key or the description is blank, so any
             // rows below a gap are never returned.
-            while (Validar(initRow, celdaClave, celdaDescripcion, RR))
+            while (Validar(initRow, celdaClave, celdaDescripcion, rangoCatalogos))
             {
                 var empleadoKeyValue = new EmpleadoKeyValue();
 
                 // Appending "" turns a numeric cell into text and an empty one into "", so a key
                 // cell holding 7 becomes "7" and then "007".
-                if (agregarCeros) empleadoKeyValue.Clave = AgregarCeros(RR.Range[celdaClave + initRow].Value2 + "");
-                else empleadoKeyValue.Clave = RR.Range[celdaClave + initRow].Value2 + "";
+                if (agregarCeros) empleadoKeyValue.Clave = AgregarCeros(rangoCatalogos.Range[celdaClave + initRow].Value2 + "");
+                else empleadoKeyValue.Clave = rangoCatalogos.Range[celdaClave + initRow].Value2 + "";
 
-                empleadoKeyValue.Descripcion = RR.Range[celdaDescripcion + initRow].Value2;
+                empleadoKeyValue.Descripcion = rangoCatalogos.Range[celdaDescripcion + initRow].Value2;
 
-                listaEmpledos.Add(empleadoKeyValue);
+                listaCatalogo.Add(empleadoKeyValue);
 
                 initRow++;
             }
 
-            return listaEmpledos;
+            return listaCatalogo;
         }
 
         /// <summary>
@@ -48,14 +48,14 @@ namespace ExcelWorkbook1.Utils
         /// </summary>
         public static bool ValidarClaveUnica(Excel.Range range, string celdaHeader, string clave)
         {
-            int currenRow = 1;
-            while (!string.IsNullOrEmpty(range.Range[celdaHeader + currenRow].Value2 + ""))
+            int currentRow = 1;
+            while (!string.IsNullOrEmpty(range.Range[celdaHeader + currentRow].Value2 + ""))
             {
                 // The comparison is ordinal and case-sensitive on the cell's text, so a cell
                 // holding 5 does not match "005".
-                if (range.Range[celdaHeader + currenRow].Value2.ToString().Equals(clave)) return false;
+                if (range.Range[celdaHeader + currentRow].Value2.ToString().Equals(clave)) return false;
 
-                currenRow++;
+                currentRow++;
             }
             return true;
         }
@@ -98,16 +98,14 @@ namespace ExcelWorkbook1.Utils
             // ASCII encoding turns every non-ASCII character into '?', so accented text does not
             // survive a round trip.
             byte[] toEncodeAsBytes = System.Text.Encoding.ASCII.GetBytes(toEncode);
-            string returnValue = System.Convert.ToBase64String(toEncodeAsBytes);
-            return returnValue;
+            return System.Convert.ToBase64String(toEncodeAsBytes);
         }
 
         public static string DecodeFrom64(string encodedData)
         {
             // Throws FormatException when the input is not valid Base64.
             byte[] encodedDataAsBytes = System.Convert.FromBase64String(encodedData);
-            string returnValue = System.Text.Encoding.ASCII.GetString(encodedDataAsBytes);
-            return returnValue;
+            return System.Text.Encoding.ASCII.GetString(encodedDataAsBytes);
         }
         public static void ColumnasVisibles(DataGridView grid)
         {

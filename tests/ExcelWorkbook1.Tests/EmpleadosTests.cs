@@ -201,7 +201,7 @@ namespace ExcelWorkbook1.Tests
             Detalle(host, 0, form =>
             {
                 Ui.Find<Button>(form, "btn_AgregarPercepcion").PerformClick();
-                Ui.Find<Button>(form, "btn_AgregarDeducion").PerformClick();
+                Ui.Find<Button>(form, "btn_AgregarDeduccion").PerformClick();
                 Assert.Contains("Horas extra", Ui.Find<DataGridView>(form, "gridPercepciones").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DESCRIPCION"].Value));
                 Assert.True(Ui.Find<GroupBox>(form, "grpBoxHorasExtra").Visible);
                 Assert.True(Ui.Find<GroupBox>(form, "grpBoxIncapacidades").Visible);
@@ -299,7 +299,7 @@ namespace ExcelWorkbook1.Tests
             Ui.Then(form =>
             {
                 Ui.Find<Button>(form, "btn_AgregarPercepcion").PerformClick();
-                Ui.Find<Button>(form, "btn_AgregarDeducion").PerformClick();
+                Ui.Find<Button>(form, "btn_AgregarDeduccion").PerformClick();
                 Ui.Click(form, "Cancelar");
             });
             Ui.Then(Activar("Prima dominical"));

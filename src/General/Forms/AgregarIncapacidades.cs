@@ -40,15 +40,14 @@ namespace ExcelWorkbook1.General.Forms
         }
         private void LlenarCombo()
         {
-            var fin = Helper.GetCombo("AE", "AF", 3, false);
-            foreach (EmpleadoKeyValue item in fin)
+            foreach (EmpleadoKeyValue item in Helper.GetCombo("AE", "AF", 3, false))
             {
                 comboTipoIncapacidad.Items.Add(item);
             }
 
         }
 
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtDiasIncapacidad_KeyPress(object sender, KeyPressEventArgs e)
         {
             // allow digits, control keys and one decimal separator -> return true if invalid entry
             TextBox caja = sender as TextBox;
@@ -145,7 +144,7 @@ namespace ExcelWorkbook1.General.Forms
             this.txtDiasIncapacidad.Name = "txtDiasIncapacidad";
             this.txtDiasIncapacidad.Size = new Size(61, 20);
             this.txtDiasIncapacidad.TabIndex = 5;
-            this.txtDiasIncapacidad.KeyPress += new KeyPressEventHandler(this.textBox1_KeyPress);
+            this.txtDiasIncapacidad.KeyPress += new KeyPressEventHandler(this.txtDiasIncapacidad_KeyPress);
             // 
             // txtDescuento
             // 

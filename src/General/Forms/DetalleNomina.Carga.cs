@@ -73,8 +73,8 @@ namespace ExcelWorkbook1.General.Forms
             Microsoft.Office.Interop.Excel.Range excelRange = ws.UsedRange;
             // Earning headers are expected in BA1:CO1, and deduction headers in EP1:FM1, of the
             // EMPLEADOS sheet.
-            Microsoft.Office.Interop.Excel.Range encabezadosPercepciones = (Microsoft.Office.Interop.Excel.Range)excelRange.get_Range("BA1", "CO1");
-            Microsoft.Office.Interop.Excel.Range encabezadosDeducciones = (Microsoft.Office.Interop.Excel.Range)excelRange.get_Range("EP1", "FM1");
+            Microsoft.Office.Interop.Excel.Range encabezadosPercepciones = excelRange.get_Range("BA1", "CO1");
+            Microsoft.Office.Interop.Excel.Range encabezadosDeducciones = excelRange.get_Range("EP1", "FM1");
 
             if (grid.Name.Contains("Percepciones"))
             {

@@ -13,29 +13,29 @@ namespace ExcelWorkbook1.General.Forms
         /// matches its DESCRIPCION, ignoring case and surrounding spaces, then opens the deduction
         /// catalogue.
         /// </summary>
-        private void btn_AgregarDeducion_Click(object sender, EventArgs e)
+        private void btn_AgregarDeduccion_Click(object sender, EventArgs e)
         {
                  Excel.Worksheet sheet = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
             
                  Excel.Range range = sheet.UsedRange;
                  // Header range BA1:CO1 is taken from UsedRange, so its cells are offset from
                  // column A if the used area does not start there.
-                 Excel.Range range5 = ((Excel.Range)range).get_Range("BA1", "CO1");
-                 Excel.Range range8 = ((Excel.Range)range).get_Range("EP1", "FM1");
-                ((Excel.Worksheet)sheet).Unprotect(Type.Missing);
+                 Excel.Range encabezadosPercepciones = range.get_Range("BA1", "CO1");
+                 Excel.Range encabezadosDeducciones = range.get_Range("EP1", "FM1");
+                sheet.Unprotect(Type.Missing);
                 range.Locked = false;
 
                 for (int i = 0; i < gridDeducciones.Rows.Count; i++)
                 {
-                    for (int j = 1; j <= range8.Columns.Count; j++)
+                    for (int j = 1; j <= encabezadosDeducciones.Columns.Count; j++)
                     {
                         // Every matching header column receives the amount, so duplicate headers
                         // are all filled; a deduction with no match is skipped.
-                        if (range8.Columns[(object)j, Type.Missing].Cells[1].Text.ToUpper().Trim() == gridDeducciones.Rows[i].Cells["DESCRIPCION"].Value.ToString().ToUpper().Trim())
+                        if (encabezadosDeducciones.Columns[(object)j, Type.Missing].Cells[1].Text.ToUpper().Trim() == gridDeducciones.Rows[i].Cells["DESCRIPCION"].Value.ToString().ToUpper().Trim())
                         {
                             // Cells is 1-based from the header row, so filaActual 0 writes to the
                             // row just below the header.
-                            range8.Columns[(object)j, Type.Missing].Cells[filaActual + 2].Value = gridDeducciones.Rows[i].Cells["PercepcionCantidad"].Value;
+                            encabezadosDeducciones.Columns[(object)j, Type.Missing].Cells[filaActual + 2].Value = gridDeducciones.Rows[i].Cells["PercepcionCantidad"].Value;
                         }
                     }
                 }
@@ -86,7 +86,7 @@ namespace ExcelWorkbook1.General.Forms
             this.btn_AgregarPercepcion = new System.Windows.Forms.Button();
             this.grpDeducciones = new System.Windows.Forms.GroupBox();
             this.gridDeducciones = new System.Windows.Forms.DataGridView();
-            this.btn_AgregarDeducion = new System.Windows.Forms.Button();
+            this.btn_AgregarDeduccion = new System.Windows.Forms.Button();
             this.lbl_DetalleHorasExtrasIncapacidades = new System.Windows.Forms.Label();
             this.grpBoxHorasExtra = new System.Windows.Forms.GroupBox();
             this.dgvHorasExtra = new System.Windows.Forms.DataGridView();
@@ -196,7 +196,7 @@ namespace ExcelWorkbook1.General.Forms
             // grpDeducciones
             // 
             this.grpDeducciones.Controls.Add(this.gridDeducciones);
-            this.grpDeducciones.Controls.Add(this.btn_AgregarDeducion);
+            this.grpDeducciones.Controls.Add(this.btn_AgregarDeduccion);
             this.grpDeducciones.Location = new System.Drawing.Point(383, 45);
             this.grpDeducciones.Name = "grpDeducciones";
             this.grpDeducciones.Size = new System.Drawing.Size(365, 265);
@@ -217,17 +217,17 @@ namespace ExcelWorkbook1.General.Forms
             this.gridDeducciones.Size = new System.Drawing.Size(353, 200);
             this.gridDeducciones.TabIndex = 0;
             // 
-            // btn_AgregarDeducion
+            // btn_AgregarDeduccion
             // 
-            this.btn_AgregarDeducion.Image = global::ExcelWorkbook1.Properties.Resources.nuevo_documento;
-            this.btn_AgregarDeducion.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btn_AgregarDeducion.Location = new System.Drawing.Point(6, 225);
-            this.btn_AgregarDeducion.Name = "btn_AgregarDeducion";
-            this.btn_AgregarDeducion.Size = new System.Drawing.Size(140, 34);
-            this.btn_AgregarDeducion.TabIndex = 1;
-            this.btn_AgregarDeducion.Text = "    Agregar Deducción";
-            this.btn_AgregarDeducion.UseVisualStyleBackColor = true;
-            this.btn_AgregarDeducion.Click += new System.EventHandler(this.btn_AgregarDeducion_Click);
+            this.btn_AgregarDeduccion.Image = global::ExcelWorkbook1.Properties.Resources.nuevo_documento;
+            this.btn_AgregarDeduccion.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btn_AgregarDeduccion.Location = new System.Drawing.Point(6, 225);
+            this.btn_AgregarDeduccion.Name = "btn_AgregarDeduccion";
+            this.btn_AgregarDeduccion.Size = new System.Drawing.Size(140, 34);
+            this.btn_AgregarDeduccion.TabIndex = 1;
+            this.btn_AgregarDeduccion.Text = "    Agregar Deducción";
+            this.btn_AgregarDeduccion.UseVisualStyleBackColor = true;
+            this.btn_AgregarDeduccion.Click += new System.EventHandler(this.btn_AgregarDeduccion_Click);
             // 
             // lbl_DetalleHorasExtrasIncapacidades
             // 

@@ -14,15 +14,15 @@ namespace ExcelWorkbook1.General.Forms
             {
 
                 Worksheet hoja = (Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
-                Range ranPercepciones = hoja.UsedRange;
+                Range rangoUsado = hoja.UsedRange;
                 // get_Range on UsedRange is relative to the used range's top-left cell. These
                 // addresses match the sheet's own BA1:CO1 and EP1:FM1 only while the used range
                 // starts at A1.
-                Range ranColumnaPercepciones = ranPercepciones.get_Range("BA1", "CO1");
-                Range ranDeducciones= ranPercepciones.get_Range("EP1", "FM1");
+                Range ranColumnaPercepciones = rangoUsado.get_Range("BA1", "CO1");
+                Range ranDeducciones= rangoUsado.get_Range("EP1", "FM1");
                 // The sheet must be unprotected before any write. No password is passed.
                 hoja.Unprotect(System.Reflection.Missing.Value);
-                ranPercepciones.Locked = false;
+                rangoUsado.Locked = false;
 
 
               

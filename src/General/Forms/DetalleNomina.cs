@@ -23,7 +23,7 @@ namespace ExcelWorkbook1.General.Forms
         /// True while the form was opened from the payroll capture; concepts activated then are
         /// listed as temporary in CATALOGOS AS/AT.
         /// </summary>
-        public static bool from;
+        public static bool desdeNomina;
 
         private IContainer components = null;
 
@@ -156,7 +156,7 @@ namespace ExcelWorkbook1.General.Forms
         private GroupBox grpDeducciones;
         private DataGridView gridDeducciones;
         private Button btn_AgregarPercepcion;
-        private Button btn_AgregarDeducion;
+        private Button btn_AgregarDeduccion;
         private BackgroundWorker backgroundWorker1;
         private GroupBox grpBoxHorasExtra;
         private DataGridView dgvHorasExtra;
@@ -202,7 +202,7 @@ namespace ExcelWorkbook1.General.Forms
             // The same HORASEXTRA entry supplies the overtime text and, through Extra, the value
             // passed to the table fill as rowExtras. A second key holding "HORASEXTRA" would make
             // both lookups throw.
-            var horasetra = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("HORASEXTRA")).Descripcion;
+            var horasExtra = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("HORASEXTRA")).Descripcion;
             var rowExtras = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("HORASEXTRA")).Extra;
             // The key text is INCAPACIDADES2, so only keys containing that exact suffix match. A
             // key named just INCAPACIDADES is not picked up.
@@ -210,36 +210,36 @@ namespace ExcelWorkbook1.General.Forms
             var rowInca = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("INCAPACIDADES2")).Extra;
             // The tables get their columns here, after InitializeComponent, so the grids already
             // exist. Calling this a second time on the same form would add the columns again.
-            fillHorasIncapacidades(horasetra, incapacidades, rowExtras, rowInca);
-            // This constructor always records false. Only the overload that takes fromForm lets
+            fillHorasIncapacidades(horasExtra, incapacidades, rowExtras, rowInca);
+            // This constructor always records false. Only the overload that takes desdeNomina lets
             // the caller choose the value.
-            from = false;
+            desdeNomina = false;
         }
 
         /// <summary>
         /// This matches the two-argument overload except that the caller supplies the value stored
-        /// in from.
+        /// in desdeNomina.
         /// </summary>
-        public DetalleNomina(List<EmpleadoKeyValue> listaValoresEmpleado, int filaSeleccionada, bool fromForm)
+        public DetalleNomina(List<EmpleadoKeyValue> listaValoresEmpleado, int filaSeleccionada, bool desdeNomina)
         {
             InitializeComponent();
             filaActual = filaSeleccionada;
             txt_NoEmpleado.Text = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("CLAVE")).Descripcion;
             txt_NombreEmpleado.Text = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("NOMBRE")).Descripcion;
             txt_CURP.Text = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("CURP")).Descripcion;
-            var horasetra = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("HORASEXTRA")).Descripcion;
+            var horasExtra = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("HORASEXTRA")).Descripcion;
             var rowExtras = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("HORASEXTRA")).Extra;
             var incapacidades = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("INCAPACIDADES2")).Descripcion;
             var rowInca = listaValoresEmpleado.SingleOrDefault(c => c.Clave.ToUpper().Contains("INCAPACIDADES2")).Extra;
-            fillHorasIncapacidades(horasetra, incapacidades, rowExtras, rowInca);
-            from = fromForm;
+            fillHorasIncapacidades(horasExtra, incapacidades, rowExtras, rowInca);
+            DetalleNomina.desdeNomina = desdeNomina;
         }
 
         /// <summary>
-        /// Both grids receive their columns every time this runs, even when horasetra and
+        /// Both grids receive their columns every time this runs, even when horasExtra and
         /// incapacidades are null or empty. The form therefore always shows the headers.
         /// </summary>
-        private void fillHorasIncapacidades(string horasetra, string incapacidades, string rowExtras, string rowInca)
+        private void fillHorasIncapacidades(string horasExtra, string incapacidades, string rowExtras, string rowInca)
         {
             // The first argument of Columns.Add is the column name used to look up cells, and the
             // second is the header text. The grids share the names Dias and Tipo, but each grid
@@ -253,7 +253,7 @@ namespace ExcelWorkbook1.General.Forms
             dgvIncapacidades.Columns.Add("Tipo", "Tipo");
             dgvIncapacidades.Columns.Add("Descuento", "Descuento");
 
-            if (!string.IsNullOrEmpty(horasetra))
+            if (!string.IsNullOrEmpty(horasExtra))
             {
             }
 
