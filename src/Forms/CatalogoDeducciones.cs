@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace ExcelWorkbook1.Forms
 {
     /// <summary>
-    /// Lists inactive deductions; clicking a row enables Activar, and activating rebinds gridant
+    /// Lists inactive deductions; clicking a row enables Activar, and activating rebinds gridActivas
     /// and closes.
     /// </summary>
     public class CatalogoDeducciones : Form
@@ -15,7 +15,7 @@ namespace ExcelWorkbook1.Forms
         /// <summary>
         /// Static, so opening another catalog replaces the grid that gets refreshed.
         /// </summary>
-        public static DataGridView gridant;
+        public static DataGridView gridActivas;
         private DataGridView dgvCatalogoDeducciones;
         private TextBox tbClave;
         private Button btActivar;
@@ -24,7 +24,7 @@ namespace ExcelWorkbook1.Forms
 
         public CatalogoDeducciones(DataGridView grid)
         {
-            gridant = grid;
+            gridActivas = grid;
             this.InitializeComponent();
         }
 
@@ -48,7 +48,7 @@ namespace ExcelWorkbook1.Forms
             if (!string.IsNullOrEmpty(tbClave.Text))
             {
                 DeduccionController.ActivarDeduccion(tbClave.Text, tbDescripcion.Text);
-                gridant.DataSource = DeduccionController.GetDeducciones();
+                gridActivas.DataSource = DeduccionController.GetDeducciones();
                 this.Close();
             }
             else System.Windows.Forms.MessageBox.Show("Fallo la activación, verificar si existe");

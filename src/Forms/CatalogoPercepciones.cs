@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace ExcelWorkbook1.Forms
 {
     /// <summary>
-    /// Lists inactive earnings; clicking a row enables Activar, and activating rebinds gridant and
+    /// Lists inactive earnings; clicking a row enables Activar, and activating rebinds gridActivas and
     /// closes.
     /// </summary>
     public class CatalogoPercepciones : Form
@@ -16,7 +16,7 @@ namespace ExcelWorkbook1.Forms
         /// <summary>
         /// Static, so opening another catalog replaces the grid that gets refreshed.
         /// </summary>
-        public static DataGridView gridant;
+        public static DataGridView gridActivas;
         private DataGridView dgvCatalogoPercepciones;
         private Button btActivar;
         private TextBox tbClave;
@@ -25,14 +25,13 @@ namespace ExcelWorkbook1.Forms
 
         public CatalogoPercepciones(DataGridView grid)
         {
-            gridant = grid;
+            gridActivas = grid;
             this.InitializeComponent();
         }
 
         private void CatalogoPercepciones_Load(object sender, EventArgs e)
         {
-            DataTable dt = PercepcionController.GetPercepcionesInactivas();
-            dgvCatalogoPercepciones.DataSource = dt;
+            dgvCatalogoPercepciones.DataSource = PercepcionController.GetPercepcionesInactivas();
             foreach (DataGridViewColumn c in dgvCatalogoPercepciones.Columns)
             {
                 // Headers are compared upper-cased; hidden columns still hold the values read on
@@ -73,7 +72,7 @@ namespace ExcelWorkbook1.Forms
                 if (!string.IsNullOrEmpty(tbClave.Text))
                 {
                     PercepcionController.ActivarPercepcion(tbClave.Text,tbDescripcion.Text);
-                    gridant.DataSource = PercepcionController.GetPercepciones(false);
+                    gridActivas.DataSource = PercepcionController.GetPercepciones(false);
                     this.Close();
                 }
                 else System.Windows.Forms.MessageBox.Show("Falló la activación, verificar si existe");

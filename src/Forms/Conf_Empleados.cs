@@ -78,18 +78,17 @@ namespace ExcelWorkbook1.Forms
                 }
                 NumberOfColumns++;
             }
-            string cellValue;
 
             // Data starts at sheet row 2 and runs to the end of UsedRange. Blank rows inside that
             // range become empty grid rows.
             for (int i = 2; i < excelRange.Rows.Count + 1; i++)
             {
 
-                List<string> Objetos = new List<string>();
+                List<string> valoresFila = new List<string>();
 
                 if (agregarCheckBox) 
                 {
-                    Objetos.Add("false");
+                    valoresFila.Add("false");
                 }
 
 
@@ -97,12 +96,11 @@ namespace ExcelWorkbook1.Forms
                 {
                     if (excelRange.Cells[1, j].Text != "")
                     {
-                        cellValue = excelRange.Cells[i, j].Text;
-                        Objetos.Add(cellValue);
+                        valoresFila.Add(excelRange.Cells[i, j].Text);
                     }
                 }
 
-                dataTable.Rows.Add(Objetos.ToArray());
+                dataTable.Rows.Add(valoresFila.ToArray());
             }
 
             // Resetting DataSource first makes the grid drop the old columns before the new table
@@ -157,22 +155,22 @@ namespace ExcelWorkbook1.Forms
                 Excel.Worksheet sheet = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
                 Excel.Range excelRange = sheet.UsedRange;
 
-                EmpleadoKeyValue empleadoKeyValue1 = new EmpleadoKeyValue();
-                EmpleadoKeyValue empleadoKeyValue2 = new EmpleadoKeyValue();
+                EmpleadoKeyValue entradaHrExtra = new EmpleadoKeyValue();
+                EmpleadoKeyValue entradaIncapacidades = new EmpleadoKeyValue();
 
-                empleadoKeyValue1.Clave = "HorasExtra";
+                entradaHrExtra.Clave = "HorasExtra";
                 // Table row N maps to sheet row N + 2 because sheet row 1 holds the headers and
                 // table row 0 is sheet row 2. Example: table row 3 reads HG5. This holds only while
                 // no sheet rows were inserted since loading; sorting the grid doesn't change it.
-                empleadoKeyValue1.Descripcion = excelRange.Range["HG" + (FilaHoja(filaActiva) + 2)].Value2 + "";
-                empleadoKeyValue1.Extra = "HG" + (FilaHoja(filaActiva) + 2);
+                entradaHrExtra.Descripcion = excelRange.Range["HG" + (FilaHoja(filaActiva) + 2)].Value2 + "";
+                entradaHrExtra.Extra = "HG" + (FilaHoja(filaActiva) + 2);
 
-                empleadoKeyValue2.Clave = "Incapacidades2";
-                empleadoKeyValue2.Descripcion = excelRange.Range["HH" + (FilaHoja(filaActiva) + 2)].Value2 + "";
-                empleadoKeyValue2.Extra = "HH" + (FilaHoja(filaActiva) + 2);
+                entradaIncapacidades.Clave = "Incapacidades2";
+                entradaIncapacidades.Descripcion = excelRange.Range["HH" + (FilaHoja(filaActiva) + 2)].Value2 + "";
+                entradaIncapacidades.Extra = "HH" + (FilaHoja(filaActiva) + 2);
 
-                listaValoresEmpleado.Add(empleadoKeyValue1);
-                listaValoresEmpleado.Add(empleadoKeyValue2);
+                listaValoresEmpleado.Add(entradaHrExtra);
+                listaValoresEmpleado.Add(entradaIncapacidades);
 
                 DetalleNomina incidenciasNomina = new DetalleNomina(listaValoresEmpleado, FilaHoja(filaActiva));
                 incidenciasNomina.ShowDialog();
@@ -222,10 +220,10 @@ namespace ExcelWorkbook1.Forms
                 {
                     // Hiding the row with binding suspended avoids the exception DataGridView
                     // raises when the row that holds the current cell is made invisible.
-                    var currencyManager1 = (CurrencyManager)BindingContext[dgvEmpleados.DataSource];
-                    currencyManager1.SuspendBinding();
+                    var currencyManager = (CurrencyManager)BindingContext[dgvEmpleados.DataSource];
+                    currencyManager.SuspendBinding();
                     row.Visible = false;
-                    currencyManager1.ResumeBinding();
+                    currencyManager.ResumeBinding();
                 }
             }
         }

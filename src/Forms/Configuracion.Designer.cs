@@ -29,7 +29,7 @@ namespace ExcelWorkbook1.Forms
         private System.Windows.Forms.Button btnActualizarPuesto;
         private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.DataGridView dgvPercepciones;
-        private System.Windows.Forms.Button btnGuardarPercepcion;
+        private System.Windows.Forms.Button btnActivarPercepcion;
         private System.Windows.Forms.DataGridView dgvDeducciones;
         private System.Windows.Forms.TextBox tbCalle;
         private System.Windows.Forms.TextBox tbColonia;
@@ -42,10 +42,10 @@ namespace ExcelWorkbook1.Forms
         private System.Windows.Forms.Label label23;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.Label label2345;
+        private System.Windows.Forms.Label lblCalle;
         private System.Windows.Forms.Button btDesactivarPercepcion;
         private System.Windows.Forms.Button btnDesactivarDeduccion;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnActivarDeduccion;
         private System.Windows.Forms.Button btAgregarOtroPercepcion;
         private System.Windows.Forms.Button btnAgregarOtroDeduccion;
         private System.Windows.Forms.ToolTip toolTipAyuda;
@@ -206,8 +206,7 @@ namespace ExcelWorkbook1.Forms
         private void FillDepartamentosParaDdl()
         {
             cmbDepartamento.Items.Clear();
-            DataTable dt=DepartamentoController.GetDepartamentos();
-            foreach (DataRow r in dt.Rows)
+            foreach (DataRow r in DepartamentoController.GetDepartamentos().Rows)
             {
                 this.cmbDepartamento.Items.Add(r[1].ToString());
             }
@@ -246,7 +245,7 @@ namespace ExcelWorkbook1.Forms
             this.tbMunicipio = new System.Windows.Forms.TextBox();
             this.label25 = new System.Windows.Forms.Label();
             this.tbColonia = new System.Windows.Forms.TextBox();
-            this.label2345 = new System.Windows.Forms.Label();
+            this.lblCalle = new System.Windows.Forms.Label();
             this.tbCalle = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.tbNoExterior = new System.Windows.Forms.TextBox();
@@ -313,12 +312,12 @@ namespace ExcelWorkbook1.Forms
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.label15 = new System.Windows.Forms.Label();
             this.dgvPercepciones = new System.Windows.Forms.DataGridView();
-            this.btnGuardarPercepcion = new System.Windows.Forms.Button();
+            this.btnActivarPercepcion = new System.Windows.Forms.Button();
             this.btDesactivarPercepcion = new System.Windows.Forms.Button();
             this.btAgregarOtroPercepcion = new System.Windows.Forms.Button();
             this.label77 = new System.Windows.Forms.Label();
             this.dgvDeducciones = new System.Windows.Forms.DataGridView();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnActivarDeduccion = new System.Windows.Forms.Button();
             this.btnDesactivarDeduccion = new System.Windows.Forms.Button();
             this.btnAgregarOtroDeduccion = new System.Windows.Forms.Button();
             this.tabPage6 = new System.Windows.Forms.TabPage();
@@ -527,7 +526,7 @@ namespace ExcelWorkbook1.Forms
             this.groupBox1.Controls.Add(this.tbMunicipio);
             this.groupBox1.Controls.Add(this.label25);
             this.groupBox1.Controls.Add(this.tbColonia);
-            this.groupBox1.Controls.Add(this.label2345);
+            this.groupBox1.Controls.Add(this.lblCalle);
             this.groupBox1.Controls.Add(this.tbCalle);
             this.groupBox1.Controls.Add(this.label3);
             this.groupBox1.Controls.Add(this.tbNoExterior);
@@ -615,13 +614,13 @@ namespace ExcelWorkbook1.Forms
             this.tbColonia.Size = new System.Drawing.Size(240, 20);
             this.tbColonia.TabIndex = 9;
             // 
-            // label2345
+            // lblCalle
             // 
-            this.label2345.AutoSize = true;
-            this.label2345.Location = new System.Drawing.Point(12, 155);
-            this.label2345.Name = "label2345";
-            this.label2345.TabIndex = 10;
-            this.label2345.Text = "Calle";
+            this.lblCalle.AutoSize = true;
+            this.lblCalle.Location = new System.Drawing.Point(12, 155);
+            this.lblCalle.Name = "lblCalle";
+            this.lblCalle.TabIndex = 10;
+            this.lblCalle.Text = "Calle";
             // 
             // tbCalle
             // 
@@ -1236,12 +1235,12 @@ namespace ExcelWorkbook1.Forms
             // 
             this.tabPage5.Controls.Add(this.label15);
             this.tabPage5.Controls.Add(this.dgvPercepciones);
-            this.tabPage5.Controls.Add(this.btnGuardarPercepcion);
+            this.tabPage5.Controls.Add(this.btnActivarPercepcion);
             this.tabPage5.Controls.Add(this.btDesactivarPercepcion);
             this.tabPage5.Controls.Add(this.btAgregarOtroPercepcion);
             this.tabPage5.Controls.Add(this.label77);
             this.tabPage5.Controls.Add(this.dgvDeducciones);
-            this.tabPage5.Controls.Add(this.button2);
+            this.tabPage5.Controls.Add(this.btnActivarDeduccion);
             this.tabPage5.Controls.Add(this.btnDesactivarDeduccion);
             this.tabPage5.Controls.Add(this.btnAgregarOtroDeduccion);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
@@ -1277,18 +1276,18 @@ namespace ExcelWorkbook1.Forms
             this.dgvPercepciones.TabIndex = 1;
             this.dgvPercepciones.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPercepciones_CellClick);
             // 
-            // btnGuardarPercepcion
+            // btnActivarPercepcion
             // 
-            this.btnGuardarPercepcion.Image = global::ExcelWorkbook1.Properties.Resources.activar_icon;
-            this.btnGuardarPercepcion.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnGuardarPercepcion.Location = new System.Drawing.Point(6, 402);
-            this.btnGuardarPercepcion.Name = "btnGuardarPercepcion";
-            this.btnGuardarPercepcion.Size = new System.Drawing.Size(115, 34);
-            this.btnGuardarPercepcion.TabIndex = 2;
-            this.btnGuardarPercepcion.Text = "Activar";
-            this.btnGuardarPercepcion.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnGuardarPercepcion.UseVisualStyleBackColor = true;
-            this.btnGuardarPercepcion.Click += new System.EventHandler(this.btnGuardarPercepcion_Click);
+            this.btnActivarPercepcion.Image = global::ExcelWorkbook1.Properties.Resources.activar_icon;
+            this.btnActivarPercepcion.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnActivarPercepcion.Location = new System.Drawing.Point(6, 402);
+            this.btnActivarPercepcion.Name = "btnActivarPercepcion";
+            this.btnActivarPercepcion.Size = new System.Drawing.Size(115, 34);
+            this.btnActivarPercepcion.TabIndex = 2;
+            this.btnActivarPercepcion.Text = "Activar";
+            this.btnActivarPercepcion.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnActivarPercepcion.UseVisualStyleBackColor = true;
+            this.btnActivarPercepcion.Click += new System.EventHandler(this.btnActivarPercepcion_Click);
             // 
             // btDesactivarPercepcion
             // 
@@ -1342,18 +1341,18 @@ namespace ExcelWorkbook1.Forms
             this.dgvDeducciones.TabIndex = 6;
             this.dgvDeducciones.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDeducciones_CellClick);
             // 
-            // button2
+            // btnActivarDeduccion
             // 
-            this.button2.Image = global::ExcelWorkbook1.Properties.Resources.activar_icon;
-            this.button2.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.button2.Location = new System.Drawing.Point(381, 402);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(115, 34);
-            this.button2.TabIndex = 7;
-            this.button2.Text = "Activar";
-            this.button2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnActivarDeduccion.Image = global::ExcelWorkbook1.Properties.Resources.activar_icon;
+            this.btnActivarDeduccion.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnActivarDeduccion.Location = new System.Drawing.Point(381, 402);
+            this.btnActivarDeduccion.Name = "btnActivarDeduccion";
+            this.btnActivarDeduccion.Size = new System.Drawing.Size(115, 34);
+            this.btnActivarDeduccion.TabIndex = 7;
+            this.btnActivarDeduccion.Text = "Activar";
+            this.btnActivarDeduccion.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnActivarDeduccion.UseVisualStyleBackColor = true;
+            this.btnActivarDeduccion.Click += new System.EventHandler(this.btnActivarDeduccion_Click);
             // 
             // btnDesactivarDeduccion
             // 
@@ -1573,7 +1572,7 @@ namespace ExcelWorkbook1.Forms
             this.txtMetodoPago.Name = "txtMetodoPago";
             this.txtMetodoPago.Size = new System.Drawing.Size(140, 20);
             this.txtMetodoPago.TabIndex = 5;
-            this.txtMetodoPago.TextChanged += new System.EventHandler(this.tbMetodoPago_TextChanged);
+            this.txtMetodoPago.TextChanged += new System.EventHandler(this.txtMetodoPago_TextChanged);
             // 
             // label80
             // 

@@ -239,11 +239,11 @@ namespace ExcelWorkbook1.Forms {
                 MessageBox.Show(ex.Message);
             }
         }
-        private void btnGuardarPercepcion_Click(object sender, EventArgs e)
+        private void btnActivarPercepcion_Click(object sender, EventArgs e)
         {
             // The catalog dialog receives the grid so it can refresh or change it directly.
-            CatalogoPercepciones cp = new CatalogoPercepciones(this.dgvPercepciones);
-            cp.ShowDialog();
+            CatalogoPercepciones catalogo = new CatalogoPercepciones(this.dgvPercepciones);
+            catalogo.ShowDialog();
         }
         /// <summary>
         /// Rebuilds the whole department list from the grid and passes it to the controller. If a
@@ -255,7 +255,7 @@ namespace ExcelWorkbook1.Forms {
             try
             {
                 DataTable dtDepartamentos = new DataTable();
-                bool vacio = true;
+                bool completo = true;
                 dtDepartamentos.Columns.Add("CLAVE");
                 dtDepartamentos.Columns.Add("DESCRIPCION");
                 foreach (DataGridViewRow row in dgvDepartamentos.Rows)
@@ -270,17 +270,17 @@ namespace ExcelWorkbook1.Forms {
                         }
                         else
                         {
-                            vacio = false;
+                            completo = false;
                             break;
                         }
                     }
                     else
                     {
-                        vacio = false;
+                        completo = false;
                         break;
                     }
                 }
-                if (vacio)
+                if (completo)
                 {
                     DepartamentoController.UpdateDepartamento(dtDepartamentos);
                 }
@@ -305,7 +305,7 @@ namespace ExcelWorkbook1.Forms {
             try
             {
                 DataTable dtPuestos = new DataTable();
-                bool vacio = true;
+                bool completo = true;
                 dtPuestos.Columns.Add("CLAVE");
                 dtPuestos.Columns.Add("DESCRIPCION");
                 dtPuestos.Columns.Add("DEPARTAMENTO");
@@ -321,23 +321,23 @@ namespace ExcelWorkbook1.Forms {
                             }
                             else
                             {
-                                vacio = false;
+                                completo = false;
                                 break;
                             }
                         }
                         else
                         {
-                            vacio = false;
+                            completo = false;
                             break;
                         }
                     }
                     else
                     {
-                        vacio = false;
+                        completo = false;
                         break;
                     }
                 }
-                if (vacio)
+                if (completo)
                 {
                     PuestoController.UpdatePuesto(dtPuestos);
                 }
@@ -362,10 +362,10 @@ namespace ExcelWorkbook1.Forms {
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnActivarDeduccion_Click(object sender, EventArgs e)
         {
-            CatalogoDeducciones cp = new CatalogoDeducciones(this.dgvDeducciones);
-            cp.ShowDialog();
+            CatalogoDeducciones catalogo = new CatalogoDeducciones(this.dgvDeducciones);
+            catalogo.ShowDialog();
         }
 
         private void btAgregarOtroPercepcion_Click(object sender, EventArgs e)
@@ -462,7 +462,7 @@ namespace ExcelWorkbook1.Forms {
             }
         }
         
-        private void tbMetodoPago_TextChanged(object sender, EventArgs e)
+        private void txtMetodoPago_TextChanged(object sender, EventArgs e)
         {
             
         }
@@ -491,7 +491,7 @@ namespace ExcelWorkbook1.Forms {
             Excel.Worksheet configSheet = ((Excel.Worksheet)(Globals.ThisWorkbook.Worksheets["CONFIGURACION"]));
             // E6 holds the download folder. It is stored with a trailing backslash so file names
             // can be appended directly.
-            Excel.Range tipoOperacion = configSheet.UsedRange.Range["E6"];
+            Excel.Range celdaDirectorio = configSheet.UsedRange.Range["E6"];
             FolderBrowserDialog fbd = new FolderBrowserDialog();
             DialogResult dr = fbd.ShowDialog();
             if (dr == DialogResult.OK)
@@ -501,7 +501,7 @@ namespace ExcelWorkbook1.Forms {
                 configSheet.Unprotect();
                 configSheet.UsedRange.Locked = false;
                 this.txtDirectorioDescargas.Text = fbd.SelectedPath;
-                tipoOperacion.Value = fbd.SelectedPath + @"\";
+                celdaDirectorio.Value = fbd.SelectedPath + @"\";
                 // Also updates the web service's default folder in memory, so the change applies
                 // in this session without reopening the workbook.
                 WebServiceController.default_rootDirectory = fbd.SelectedPath + @"\";
@@ -519,7 +519,7 @@ namespace ExcelWorkbook1.Forms {
             try
             {
                 DataTable dt = new DataTable();
-                bool vacio = true;
+                bool completo = true;
                 dt.Columns.Add("REGISTRO");
                 dt.Columns.Add("ALIAS");
                 foreach (DataGridViewRow row in dgvRegistroPatronal.Rows)
@@ -532,17 +532,17 @@ namespace ExcelWorkbook1.Forms {
                         }
                         else
                         {
-                            vacio = false;
+                            completo = false;
                             break;
                         }
                     }
                     else
                     {
-                        vacio = false;
+                        completo = false;
                         break;
                     }
                 }
-                if (vacio)
+                if (completo)
                 {
                     RegistroPatronalController.UpdateRegistroPatronal(dt);
                 }
@@ -669,7 +669,7 @@ namespace ExcelWorkbook1.Forms {
             try
             {
                 DataTable dtFormasDePago = new DataTable();
-                bool vacio = true;
+                bool completo = true;
                 dtFormasDePago.Columns.Add("ALIAS");
                 dtFormasDePago.Columns.Add("FORMAS DE PAGO");
                 dtFormasDePago.Columns.Add("METODO DE PAGO");
@@ -690,29 +690,29 @@ namespace ExcelWorkbook1.Forms {
                                 }
                                 else
                                 {
-                                    vacio = false;
+                                    completo = false;
                                     break;
                                 }
                             }
                             else
                             {
-                                vacio = false;
+                                completo = false;
                                 break;
                             }
                         }
                         else
                         {
-                            vacio = false;
+                            completo = false;
                             break;
                         }
                     }
                     else
                     {
-                        vacio = false;
+                        completo = false;
                         break;
                     }
                 }
-                if (vacio)
+                if (completo)
                 {
                     FormaPagoController.UpdateFormaPago(dtFormasDePago);
                 }

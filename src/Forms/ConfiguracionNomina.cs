@@ -28,14 +28,14 @@ namespace ExcelWorkbook1.Forms
         private TextBox txt_DiasPeriodo;
         private Label label3;
         private Label label4;
-        private Button bnt_CapturarNomina;
+        private Button btn_CapturarNomina;
         private DataGridView grid_Nomina;
         private Button btn_VisualizarTotales;
         private DateTimePicker dtpFechaInicial;
         private DateTimePicker dtpFechaFinalPago;
         private DateTimePicker dtpFechaPago;
         private Button btn_IncidenciasTemporales;
-        private CheckBox checkbox = new CheckBox();
+        private CheckBox chkSeleccionarTodos = new CheckBox();
         private DataTable table = new DataTable();
         private bool filasSeleccionadas = false;
         private DataGridViewRow filaActiva;
@@ -49,13 +49,13 @@ namespace ExcelWorkbook1.Forms
         #region Métodos privados
 
         /// <summary>
-        /// The grid is loaded from the employees controller. "Visualizar Totales" is enabled only
+        /// The grid is loaded through Conf_Empleados.PopulateGrid. "Visualizar Totales" is enabled only
         /// when at least one row came back.
         /// </summary>
         private void InicializarTabla()
         {
-            var controller = new Conf_Empleados();
-            controller.PopulateGrid(grid_Nomina, true);
+            var confEmpleados = new Conf_Empleados();
+            confEmpleados.PopulateGrid(grid_Nomina, true);
             AparienciaDelGrid();
             if (grid_Nomina.Rows.Count > 0)
             {
@@ -69,16 +69,16 @@ namespace ExcelWorkbook1.Forms
             grid_Nomina.Columns[0].Width = 30;
             // The header "select all" checkbox is drawn over column 0, which is 30 px wide, at
             // (10, 5) so it fits inside the header cell.
-            checkbox.Size = new System.Drawing.Size(15, 15);
-            checkbox.BackColor = System.Drawing.Color.Transparent;
-            checkbox.Padding = new Padding(0);
-            checkbox.Margin = new Padding(0);
-            checkbox.Text = "";
-            checkbox.Checked = false;
-            grid_Nomina.Controls.Add(checkbox);
+            chkSeleccionarTodos.Size = new System.Drawing.Size(15, 15);
+            chkSeleccionarTodos.BackColor = System.Drawing.Color.Transparent;
+            chkSeleccionarTodos.Padding = new Padding(0);
+            chkSeleccionarTodos.Margin = new Padding(0);
+            chkSeleccionarTodos.Text = "";
+            chkSeleccionarTodos.Checked = false;
+            grid_Nomina.Controls.Add(chkSeleccionarTodos);
             DataGridViewHeaderCell header = grid_Nomina.Columns[0].HeaderCell;
-            checkbox.Location = new System.Drawing.Point(10, 5);
-            checkbox.CheckedChanged += new EventHandler(checkbox_CheckedChanged);
+            chkSeleccionarTodos.Location = new System.Drawing.Point(10, 5);
+            chkSeleccionarTodos.CheckedChanged += new EventHandler(chkSeleccionarTodos_CheckedChanged);
             //OCULTAR EMPLEADOS CUYA PERIODICIDAD DE PAGO SEA DIFERENTE A LA ESCOGIDA
             // Mono no deja ocultar la fila de la posición actual aunque el enlace esté suspendido,
             // así que la posición pasa antes a la primera fila de la periodicidad escogida; si no hay
@@ -91,14 +91,14 @@ namespace ExcelWorkbook1.Forms
                 // Hiding a bound row that the CurrencyManager holds as current raises an
                 // InvalidOperationException. Suspending binding before setting Visible = false
                 // avoids that.
-                CurrencyManager currencyManager1 = (CurrencyManager)BindingContext[grid_Nomina.DataSource];
+                CurrencyManager currencyManager = (CurrencyManager)BindingContext[grid_Nomina.DataSource];
                 // Only rows whose "PERIODICIDAD PAGO" text matches the chosen periodicity's
                 // Descripcion stay visible. Hidden rows are skipped when totals are written.
                 if (row.Cells["PERIODICIDAD PAGO"].Value.ToString() != (combo_Periodicidad.SelectedItem as EmpleadoKeyValue).Descripcion)
                 {
-                    currencyManager1.SuspendBinding();
+                    currencyManager.SuspendBinding();
                     row.Visible = false;
-                    currencyManager1.ResumeBinding();
+                    currencyManager.ResumeBinding();
                 }
                 grid_Nomina.Refresh();
             }
@@ -128,7 +128,7 @@ namespace ExcelWorkbook1.Forms
             }
         }
 
-        private void VisualizarTotalesDos()
+        private void VisualizarTotales()
         {
             //Variables de activación de Hoja
             Worksheet nominaSheet = Globals.ThisWorkbook.Worksheets["NOMINA"];
@@ -157,40 +157,39 @@ namespace ExcelWorkbook1.Forms
                     string gridEmpleadoNombre = row.Cells[2].Value.ToString();
                     
                     //COMPROBAR CHECK
-                    bool isTrueClientToUpper = row.Cells[0].Value.ToString().ToUpper() == "TRUE";
-                    if (isTrueClientToUpper)
+                    if (row.Cells[0].Value.ToString().ToUpper() == "TRUE")
                     {
-                        var empleadoCU = NominaController.GetEmpleado(gridEmpleadoID, gridEmpleadoNombre);
-                        if (empleadoCU != null)
+                        var empleado = NominaController.GetEmpleado(gridEmpleadoID, gridEmpleadoNombre);
+                        if (empleado != null)
                         {
-                            empleadoCU.FechaInicialPago = dtpFechaInicial.Value;
-                            empleadoCU.FechaFinalPago = dtpFechaFinalPago.Value;
-                            empleadoCU.FechaPago = dtpFechaPago.Value;
-                            empleadoCU.RowValueNomina = counter.ToString();
+                            empleado.FechaInicialPago = dtpFechaInicial.Value;
+                            empleado.FechaFinalPago = dtpFechaFinalPago.Value;
+                            empleado.FechaPago = dtpFechaPago.Value;
+                            empleado.RowValueNomina = counter.ToString();
 
                             nominaSheetRange.Range["A" + counter, "U" + counter].RowHeight = 25;
 
-                            nominaSheetRange.Range["A" + counter].Value2 = empleadoCU.Clave;
-                            nominaSheetRange.Range["B" + counter].Value2 = empleadoCU.Nombre;
-                            nominaSheetRange.Range["C" + counter].Value2 = empleadoCU.RFC;
-                            nominaSheetRange.Range["D" + counter].Value2 = empleadoCU.Curp;
-                            nominaSheetRange.Range["F" + counter].Value2 = empleadoCU.FechaIngreso;
-                            nominaSheetRange.Range["G" + counter].Value2 = empleadoCU.FechaInicialPago;
-                            nominaSheetRange.Range["H" + counter].Value2 = empleadoCU.FechaFinalPago;
-                            nominaSheetRange.Range["I" + counter].Value2 = empleadoCU.FechaPago;
+                            nominaSheetRange.Range["A" + counter].Value2 = empleado.Clave;
+                            nominaSheetRange.Range["B" + counter].Value2 = empleado.Nombre;
+                            nominaSheetRange.Range["C" + counter].Value2 = empleado.RFC;
+                            nominaSheetRange.Range["D" + counter].Value2 = empleado.Curp;
+                            nominaSheetRange.Range["F" + counter].Value2 = empleado.FechaIngreso;
+                            nominaSheetRange.Range["G" + counter].Value2 = empleado.FechaInicialPago;
+                            nominaSheetRange.Range["H" + counter].Value2 = empleado.FechaFinalPago;
+                            nominaSheetRange.Range["I" + counter].Value2 = empleado.FechaPago;
 
-                            nominaSheetRange.Range["J" + counter].Value2 = empleadoCU.DiasTrabajados;
-                            nominaSheetRange.Range["K" + counter].Value2 = empleadoCU.SalarioDiario;
-                            nominaSheetRange.Range["L" + counter].Value2 = empleadoCU.SalarioDiarioIntegrado;
-                            nominaSheetRange.Range["M" + counter].Value2 = empleadoCU.TotalIncapacidades;
-                            nominaSheetRange.Range["N" + counter].Value2 = empleadoCU.TotalHorasExtra;
-                            nominaSheetRange.Range["O" + counter].Value2 = empleadoCU.TotalPercepciones;
-                            nominaSheetRange.Range["P" + counter].Value2 = empleadoCU.TotalDeducciones;
+                            nominaSheetRange.Range["J" + counter].Value2 = empleado.DiasTrabajados;
+                            nominaSheetRange.Range["K" + counter].Value2 = empleado.SalarioDiario;
+                            nominaSheetRange.Range["L" + counter].Value2 = empleado.SalarioDiarioIntegrado;
+                            nominaSheetRange.Range["M" + counter].Value2 = empleado.TotalIncapacidades;
+                            nominaSheetRange.Range["N" + counter].Value2 = empleado.TotalHorasExtra;
+                            nominaSheetRange.Range["O" + counter].Value2 = empleado.TotalPercepciones;
+                            nominaSheetRange.Range["P" + counter].Value2 = empleado.TotalDeducciones;
                             // Net pay stays a live formula, so row 7 gets "=O7 - P7" and changing
                             // O or P in the sheet updates it.
                             nominaSheetRange.Range["Q" + counter].Value2 = "=O" + counter + " - P" + counter;
-                            nominaSheetRange.Range["R" + counter].Value2 = empleadoCU.status.ToString();
-                            listaNomina.Add(empleadoCU);
+                            nominaSheetRange.Range["R" + counter].Value2 = empleado.status.ToString();
+                            listaNomina.Add(empleado);
                             counter += 1;
                         }
                     }
@@ -215,7 +214,7 @@ namespace ExcelWorkbook1.Forms
         #endregion
 
         #region Eventos
-        private void bnt_CapturarNomina_Click(object sender, EventArgs e)
+        private void btn_CapturarNomina_Click(object sender, EventArgs e)
         {
             // All three fields are required. txt_DiasPeriodo is disabled, so it only gets a value
             // when a periodicity is picked.
@@ -270,10 +269,10 @@ namespace ExcelWorkbook1.Forms
             }
         }
 
-        private void checkbox_CheckedChanged(object sender, EventArgs e)
+        private void chkSeleccionarTodos_CheckedChanged(object sender, EventArgs e)
         {
             DataGridViewRow row;
-            if (checkbox.Checked == false)
+            if (chkSeleccionarTodos.Checked == false)
             {
                 // This applies to every row, hidden ones included. Totals still skip hidden rows.
                 foreach (Object objRow in grid_Nomina.Rows)
@@ -282,7 +281,7 @@ namespace ExcelWorkbook1.Forms
                     row.Cells[0].Value = false;
                 }
             }
-            else if (checkbox.Checked == true)
+            else if (chkSeleccionarTodos.Checked == true)
             {
                 foreach (Object objRow in grid_Nomina.Rows)
                 {
@@ -304,7 +303,7 @@ namespace ExcelWorkbook1.Forms
             NominaController.globalListaNomina.Clear();
             Hoja1.botonTimbrar.Enabled = true;
             Hoja1.botonTimbrar.Text = "Finalizar Nómina y Timbrar";
-            VisualizarTotalesDos();
+            VisualizarTotales();
             // The form closes only when some row was written. Otherwise it stays open so the user
             // can tick employees.
             if (filasSeleccionadas)
@@ -349,10 +348,10 @@ namespace ExcelWorkbook1.Forms
                 // receives it in that order.
                 for (var i = 0; i < grid_Nomina.Columns.Count; i++)
                 {
-                    var empleado = new EmpleadoKeyValue();
-                    empleado.Clave = grid_Nomina.Columns[i].HeaderText;
-                    empleado.Descripcion = filaActiva.Cells[i].Value.ToString();
-                    listaValoresEmpleado.Add(empleado);
+                    var entradaColumna = new EmpleadoKeyValue();
+                    entradaColumna.Clave = grid_Nomina.Columns[i].HeaderText;
+                    entradaColumna.Descripcion = filaActiva.Cells[i].Value.ToString();
+                    listaValoresEmpleado.Add(entradaColumna);
                 }
 
                 //Extraer Horas Extra e Incapacidades
@@ -417,7 +416,7 @@ namespace ExcelWorkbook1.Forms
             this.dtpFechaPago = new System.Windows.Forms.DateTimePicker();
             this.btn_IncidenciasTemporales = new System.Windows.Forms.Button();
             this.btn_VisualizarTotales = new System.Windows.Forms.Button();
-            this.bnt_CapturarNomina = new System.Windows.Forms.Button();
+            this.btn_CapturarNomina = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.grid_Nomina)).BeginInit();
             this.SuspendLayout();
             // 
@@ -574,18 +573,18 @@ namespace ExcelWorkbook1.Forms
             this.btn_VisualizarTotales.UseVisualStyleBackColor = true;
             this.btn_VisualizarTotales.Click += new System.EventHandler(this.btn_VisualizarTotales_Click);
             // 
-            // bnt_CapturarNomina
+            // btn_CapturarNomina
             // 
-            this.bnt_CapturarNomina.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.bnt_CapturarNomina.Image = Properties.Resources.editar1;
-            this.bnt_CapturarNomina.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.bnt_CapturarNomina.Location = new System.Drawing.Point(667, 166);
-            this.bnt_CapturarNomina.Name = "bnt_CapturarNomina";
-            this.bnt_CapturarNomina.Size = new System.Drawing.Size(143, 36);
-            this.bnt_CapturarNomina.TabIndex = 29;
-            this.bnt_CapturarNomina.Text = "   Capturar Nomina";
-            this.bnt_CapturarNomina.UseVisualStyleBackColor = true;
-            this.bnt_CapturarNomina.Click += new System.EventHandler(this.bnt_CapturarNomina_Click);
+            this.btn_CapturarNomina.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_CapturarNomina.Image = Properties.Resources.editar1;
+            this.btn_CapturarNomina.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btn_CapturarNomina.Location = new System.Drawing.Point(667, 166);
+            this.btn_CapturarNomina.Name = "btn_CapturarNomina";
+            this.btn_CapturarNomina.Size = new System.Drawing.Size(143, 36);
+            this.btn_CapturarNomina.TabIndex = 29;
+            this.btn_CapturarNomina.Text = "   Capturar Nomina";
+            this.btn_CapturarNomina.UseVisualStyleBackColor = true;
+            this.btn_CapturarNomina.Click += new System.EventHandler(this.btn_CapturarNomina_Click);
             // 
             // ConfiguracionNomina
             // 
@@ -598,7 +597,7 @@ namespace ExcelWorkbook1.Forms
             this.Controls.Add(this.dtpFechaInicial);
             this.Controls.Add(this.btn_VisualizarTotales);
             this.Controls.Add(this.grid_Nomina);
-            this.Controls.Add(this.bnt_CapturarNomina);
+            this.Controls.Add(this.btn_CapturarNomina);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.txt_DiasPeriodo);
             this.Controls.Add(this.label3);

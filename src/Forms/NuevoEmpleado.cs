@@ -15,13 +15,13 @@ namespace ExcelWorkbook1.Forms
         /// Both sheets are looked up when the form is constructed, so a workbook without sheets
         /// named "EMPLEADOS" and "CATALOGOS" fails before the form can open.
         /// </summary>
-        private Excel.Worksheet empleado = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
+        private Excel.Worksheet empleadosHoja = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["EMPLEADOS"];
         private Excel.Worksheet catalogosHoja = (Excel.Worksheet)Globals.ThisWorkbook.Worksheets["CATALOGOS"];
         /// <summary>
         /// This grid is static, so every instance of the form shares it, and the most recently
         /// constructed form decides which grid it points to.
         /// </summary>
-        private static DataGridView Dgv;
+        private static DataGridView gridEmpleados;
         /// <summary>
         /// The RFC and CURP flags are reset in each constructor, and esNuevo tells the form whether
         /// it is creating an employee or editing an existing one.
@@ -127,7 +127,7 @@ namespace ExcelWorkbook1.Forms
         {
             esValidoRFC = false;
             esValidoCURP = false;
-            Dgv = dgv;
+            gridEmpleados = dgv;
             // InitializeComponent must run first because every control used below is created
             // there.
             InitializeComponent();
@@ -144,7 +144,7 @@ namespace ExcelWorkbook1.Forms
         {
             esValidoRFC = false;
             esValidoCURP = false;
-            Dgv = grid;
+            gridEmpleados = grid;
             // The controls have to exist before they are filled, so initialization stays ahead of
             // the prefill loop.
             InitializeComponent();
@@ -222,8 +222,8 @@ namespace ExcelWorkbook1.Forms
                     // The match ignores case, so "gerente" and "GERENTE" select the same item.
                     foreach (var item in combo_Puesto.Items)
                     {
-                        EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)item;
-                        if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                        EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                        if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                         {
                             combo_Puesto.ValueMember = "Desripcion";
                             combo_Puesto.SelectedIndex = i;
@@ -236,8 +236,8 @@ namespace ExcelWorkbook1.Forms
                     int i = 0;
                     foreach (var item in combo_Departamento.Items)
                     {
-                        EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)item;
-                        if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                        EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                        if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                         {
                             combo_Departamento.ValueMember = "Descripcion";
                             combo_Departamento.SelectedIndex = i;
@@ -261,14 +261,13 @@ namespace ExcelWorkbook1.Forms
                     int i = 0;
                     foreach (var item in combo_BancoDePago.Items)
                     {
-                        var itemObjetivo = item;
-                        if (itemObjetivo != "")
+                        if (item != "")
                         {
-                            EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)itemObjetivo;
-                            if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                            EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                            if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                             {
                                 combo_BancoDePago.ValueMember = "Descripcion";
-                                combo_BancoDePago.SelectedItem = itemObjetivo;
+                                combo_BancoDePago.SelectedItem = item;
                             }
                             i++;
                         }
@@ -288,14 +287,13 @@ namespace ExcelWorkbook1.Forms
                     int i = 0;
                     foreach (var item in combo_Periodicidad.Items)
                     {
-                        var itemObjetivo = item;
-                        if (itemObjetivo != "")
+                        if (item != "")
                         {
-                            EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)itemObjetivo;
-                            if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                            EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                            if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                             {
                                 combo_Periodicidad.ValueMember = "Descripcion";
-                                combo_Periodicidad.SelectedItem = itemObjetivo;
+                                combo_Periodicidad.SelectedItem = item;
                             }
                         }
                         i++;
@@ -306,14 +304,13 @@ namespace ExcelWorkbook1.Forms
                     int i = 0;
                     foreach (var item in combo_TipoRegimen.Items)
                     {
-                        var itemObjetivo = item;
-                        if (itemObjetivo != "")
+                        if (item != "")
                         {
-                            EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)itemObjetivo;
-                            if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                            EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                            if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                             {
                                 combo_TipoRegimen.ValueMember = "Descripcion";
-                                combo_TipoRegimen.SelectedItem = itemObjetivo;
+                                combo_TipoRegimen.SelectedItem = item;
                             }
                         }
                         i++;
@@ -324,14 +321,13 @@ namespace ExcelWorkbook1.Forms
                     int i = 0;
                     foreach (var item in combo_TipoContrato.Items)
                     {
-                        var itemObjetivo = item;
-                        if (itemObjetivo != "")
+                        if (item != "")
                         {
-                            EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)itemObjetivo;
-                            if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                            EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                            if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                             {
                                 combo_TipoContrato.ValueMember = "Descripcion";
-                                combo_TipoContrato.SelectedItem = itemObjetivo;
+                                combo_TipoContrato.SelectedItem = item;
                             }
                         }
                         i++;
@@ -342,14 +338,13 @@ namespace ExcelWorkbook1.Forms
                     int i = 0;
                     foreach (var item in combo_Jornada.Items)
                     {
-                        var itemObjetivo = item;
-                        if (itemObjetivo != "")
+                        if (item != "")
                         {
-                            EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)itemObjetivo;
-                            if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                            EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                            if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                             {
                                 combo_Jornada.ValueMember = "Descripcion";
-                                combo_Jornada.SelectedItem = itemObjetivo;
+                                combo_Jornada.SelectedItem = item;
                             }
                         }
                         i++;
@@ -360,14 +355,13 @@ namespace ExcelWorkbook1.Forms
                     int i = 0;
                     foreach (var item in combo_RiesgoTrabajo.Items)
                     {
-                        var itemObjetivo = item;
-                        if (itemObjetivo != "")
+                        if (item != "")
                         {
-                            EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)itemObjetivo;
-                            if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                            EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                            if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                             {
                                 combo_RiesgoTrabajo.ValueMember = "Descripcion";
-                                combo_RiesgoTrabajo.SelectedItem = itemObjetivo;
+                                combo_RiesgoTrabajo.SelectedItem = item;
                             }
                         }
                         i++;
@@ -419,16 +413,15 @@ namespace ExcelWorkbook1.Forms
                     // rather than its Descripcion, so the sheet is expected to hold the
                     // registration key itself.
                     int i = 0;
-                    foreach (var itemT in comboRegistroPatronal.Items)
+                    foreach (var item in comboRegistroPatronal.Items)
                     {
-                        var item = itemT;
                         // Items whose text is empty are skipped before the cast to
                         // EmpleadoKeyValue, but the index still advances so it stays aligned with
                         // the combo positions.
                         if(item.ToString() != "")
                         {
-                            EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)item;
-                            if (elementoArray.Clave.ToUpper() == emVal.Descripcion.ToUpper())
+                            EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                            if (opcion.Clave.ToUpper() == emVal.Descripcion.ToUpper())
                             {
                                 comboRegistroPatronal.ValueMember = "Descripcion";
                                 comboRegistroPatronal.SelectedIndex = i;
@@ -444,8 +437,8 @@ namespace ExcelWorkbook1.Forms
                     int i = 0;
                     foreach (var item in comboCondicionPago.Items)
                     {
-                        EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)item;
-                        if (elementoArray.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
+                        EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                        if (opcion.Descripcion.ToUpper() == emVal.Descripcion.ToUpper())
                         {
                             comboCondicionPago.ValueMember = "Descripcion";
                             comboCondicionPago.SelectedIndex = i;
@@ -459,13 +452,12 @@ namespace ExcelWorkbook1.Forms
                     // the employer registration, so the sheet stores the key and not the
                     // description.
                     int i = 0;
-                    foreach (var itemT in comboFormaPago.Items)
+                    foreach (var item in comboFormaPago.Items)
                     {
-                        var item = itemT;
                         if (item.ToString() != "")
                         {
-                            EmpleadoKeyValue elementoArray = (EmpleadoKeyValue)item;
-                            if (elementoArray.Clave.ToUpper() == emVal.Descripcion.ToUpper())
+                            EmpleadoKeyValue opcion = (EmpleadoKeyValue)item;
+                            if (opcion.Clave.ToUpper() == emVal.Descripcion.ToUpper())
                             {
                                 comboFormaPago.ValueMember = "Descripcion";
                                 comboFormaPago.SelectedIndex = i;
@@ -543,54 +535,54 @@ namespace ExcelWorkbook1.Forms
                 if (esNuevo)
                 {
                     fila = 2;
-                    while (empleado.Range["A" + fila].Value2 != null) fila++;
+                    while (empleadosHoja.Range["A" + fila].Value2 != null) fila++;
                 }
 
-                empleado.Unprotect();
-                empleado.Range["A" + fila].Value2 = txt_NoEmpleado.Text;
-                empleado.Range["B" + fila].Value2 = txt_Nombre.Text;
+                empleadosHoja.Unprotect();
+                empleadosHoja.Range["A" + fila].Value2 = txt_NoEmpleado.Text;
+                empleadosHoja.Range["B" + fila].Value2 = txt_Nombre.Text;
                 // A leading apostrophe keeps digits as text, so leading zeros and long numbers stay
                 // as typed and GetEmpleado reads them as strings.
-                empleado.Range["C" + fila].Value2 = "'" + txt_NSS.Text;
-                empleado.Range["D" + fila].Value2 = txt_RFC.Text;
-                empleado.Range["E" + fila].Value2 = txt_CURP.Text;
+                empleadosHoja.Range["C" + fila].Value2 = "'" + txt_NSS.Text;
+                empleadosHoja.Range["D" + fila].Value2 = txt_RFC.Text;
+                empleadosHoja.Range["E" + fila].Value2 = txt_CURP.Text;
                 EscribirConClave("F" + fila, combo_TipoRegimen);
-                empleado.Range["G" + fila].Value2 = combo_Departamento.Text;
-                empleado.Range["H" + fila].Value2 = combo_Puesto.Text;
+                empleadosHoja.Range["G" + fila].Value2 = combo_Departamento.Text;
+                empleadosHoja.Range["H" + fila].Value2 = combo_Puesto.Text;
                 // Without a hire date the cell is left empty.
-                empleado.Range["I" + fila].Value = checkBoxFechaIngresoVisible.Checked ? (object)date_FechaIngreso.Value.Date : null;
-                empleado.Range["J" + fila].Value2 = txt_SD.Text;
-                empleado.Range["K" + fila].Value2 = txt_SDI.Text;
-                empleado.Range["L" + fila].Value2 = combo_Periodicidad.Text;
-                empleado.Range["M" + fila].Value2 = combo_TipoContrato.Text;
-                empleado.Range["N" + fila].Value2 = combo_Jornada.Text;
+                empleadosHoja.Range["I" + fila].Value = checkBoxFechaIngresoVisible.Checked ? (object)date_FechaIngreso.Value.Date : null;
+                empleadosHoja.Range["J" + fila].Value2 = txt_SD.Text;
+                empleadosHoja.Range["K" + fila].Value2 = txt_SDI.Text;
+                empleadosHoja.Range["L" + fila].Value2 = combo_Periodicidad.Text;
+                empleadosHoja.Range["M" + fila].Value2 = combo_TipoContrato.Text;
+                empleadosHoja.Range["N" + fila].Value2 = combo_Jornada.Text;
                 EscribirConClave("O" + fila, combo_RiesgoTrabajo);
                 EscribirConClave("Q" + fila, combo_BancoDePago);
-                empleado.Range["R" + fila].Value2 = "'" + txt_Clabe.Text;
-                empleado.Range["S" + fila].Value2 = "'" + txt_NoCuenta.Text;
-                empleado.Range["T" + fila].Value2 = "'" + txtCP.Text;
-                empleado.Range["U" + fila].Value2 = txtPais.Text;
-                empleado.Range["V" + fila].Value2 = txtEstado.Text;
-                empleado.Range["W" + fila].Value2 = txtMunicipio.Text;
-                empleado.Range["X" + fila].Value2 = txtColonia.Text;
-                empleado.Range["Y" + fila].Value2 = txtCalle.Text;
-                empleado.Range["Z" + fila].Value2 = txtNoExterior.Text;
-                empleado.Range["AA" + fila].Value2 = txtNoInterior.Text;
-                empleado.Range["AB" + fila].Value2 = txtReferencia.Text;
-                empleado.Range["AC" + fila].Value2 = txtLocalidad.Text;
-                empleado.Range["AG" + fila].Value2 = (comboRegistroPatronal.SelectedItem as EmpleadoKeyValue)?.Clave;
-                empleado.Range["AH" + fila].Value2 = comboCondicionPago.Text;
+                empleadosHoja.Range["R" + fila].Value2 = "'" + txt_Clabe.Text;
+                empleadosHoja.Range["S" + fila].Value2 = "'" + txt_NoCuenta.Text;
+                empleadosHoja.Range["T" + fila].Value2 = "'" + txtCP.Text;
+                empleadosHoja.Range["U" + fila].Value2 = txtPais.Text;
+                empleadosHoja.Range["V" + fila].Value2 = txtEstado.Text;
+                empleadosHoja.Range["W" + fila].Value2 = txtMunicipio.Text;
+                empleadosHoja.Range["X" + fila].Value2 = txtColonia.Text;
+                empleadosHoja.Range["Y" + fila].Value2 = txtCalle.Text;
+                empleadosHoja.Range["Z" + fila].Value2 = txtNoExterior.Text;
+                empleadosHoja.Range["AA" + fila].Value2 = txtNoInterior.Text;
+                empleadosHoja.Range["AB" + fila].Value2 = txtReferencia.Text;
+                empleadosHoja.Range["AC" + fila].Value2 = txtLocalidad.Text;
+                empleadosHoja.Range["AG" + fila].Value2 = (comboRegistroPatronal.SelectedItem as EmpleadoKeyValue)?.Clave;
+                empleadosHoja.Range["AH" + fila].Value2 = comboCondicionPago.Text;
                 // AI:AL copy forma de pago, método, cuenta and descripción of the chosen payment
                 // form, whose row in AV:AZ follows from its place in the combo, all four as text.
                 int filaFormaPago = comboFormaPago.SelectedIndex + 3;
-                empleado.Range["AI" + fila].Value2 = "'" + catalogosHoja.Range["AW" + filaFormaPago].Value2;
-                empleado.Range["AJ" + fila].Value2 = "'" + catalogosHoja.Range["AX" + filaFormaPago].Value2;
-                empleado.Range["AK" + fila].Value2 = "'" + catalogosHoja.Range["AY" + filaFormaPago].Value2;
-                empleado.Range["AL" + fila].Value2 = "'" + catalogosHoja.Range["AZ" + filaFormaPago].Value2;
-                empleado.Protect();
+                empleadosHoja.Range["AI" + fila].Value2 = "'" + catalogosHoja.Range["AW" + filaFormaPago].Value2;
+                empleadosHoja.Range["AJ" + fila].Value2 = "'" + catalogosHoja.Range["AX" + filaFormaPago].Value2;
+                empleadosHoja.Range["AK" + fila].Value2 = "'" + catalogosHoja.Range["AY" + filaFormaPago].Value2;
+                empleadosHoja.Range["AL" + fila].Value2 = "'" + catalogosHoja.Range["AZ" + filaFormaPago].Value2;
+                empleadosHoja.Protect();
                 Globals.ThisWorkbook.Save();
 
-                new Conf_Empleados().PopulateGrid(Dgv, false);
+                new Conf_Empleados().PopulateGrid(gridEmpleados, false);
                 Close();
             }
             else
@@ -605,7 +597,7 @@ namespace ExcelWorkbook1.Forms
         /// </summary>
         private void EscribirConClave(string celda, ComboBox combo)
         {
-            Excel.Range rango = empleado.Range[celda];
+            Excel.Range rango = empleadosHoja.Range[celda];
             rango.ClearComments();
             rango.Value2 = combo.Text;
             if (combo.SelectedItem != null) rango.AddComment(((EmpleadoKeyValue)combo.SelectedItem).Clave);

@@ -224,8 +224,8 @@ namespace ExcelWorkbook1.Tests
         /// EMPLEADOS with its code as comment; deactivating takes the column away again, keeping the block
         /// width; an "other" needs a description and gets the fixed code.</summary>
         [Theory]
-        [InlineData("dgvPercepciones", "btnGuardarPercepcion", "btDesactivarPercepcion", "btAgregarOtroPercepcion", "dgvCatalogoPercepciones", "BB", "016")]
-        [InlineData("dgvDeducciones", "button2", "btnDesactivarDeduccion", "btnAgregarOtroDeduccion", "dgvCatalogoDeducciones", "ER", "004")]
+        [InlineData("dgvPercepciones", "btnActivarPercepcion", "btDesactivarPercepcion", "btAgregarOtroPercepcion", "dgvCatalogoPercepciones", "BB", "016")]
+        [InlineData("dgvDeducciones", "btnActivarDeduccion", "btnDesactivarDeduccion", "btnAgregarOtroDeduccion", "dgvCatalogoDeducciones", "ER", "004")]
         public void ConceptoSeActivaSeDesactivaYSeAgregaOtro(string rejilla, string activar, string desactivar, string otro, string rejillaCatalogo, string columna, string claveOtro)
         {
             var host = TestHost.Open();

@@ -397,7 +397,7 @@ namespace ExcelWorkbook1.Tests
         {
             Elegir(form, "combo_Periodicidad", "Quincenal");
             Ui.Find<ComboBox>(form, "combo_TipoNomina").SelectedIndex = 0;
-            Ui.Find<Button>(form, "bnt_CapturarNomina").PerformClick();
+            Ui.Find<Button>(form, "btn_CapturarNomina").PerformClick();
         }
 
         private static void Poner(Worksheet hoja, string celda, object valor, string comentario = null)

@@ -42,7 +42,7 @@ namespace ExcelWorkbook1.Tests
             // message that this click opens is answered only once the answer to the dialog returns.
             Ui.Then(form => form.BeginInvoke((Action)(() =>
             {
-                Ui.Find<Button>(form, "bnt_CapturarNomina").PerformClick();
+                Ui.Find<Button>(form, "btn_CapturarNomina").PerformClick();
                 Capturar(form);
             })));
             Ui.Answer();
@@ -55,8 +55,8 @@ namespace ExcelWorkbook1.Tests
             Assert.Equal(new[] { "1", "2", "" }, new[] { 7, 8, 9 }.Select(r => (string)nomina.Range["A" + r].Text));
             Assert.Equal("Ana López", nomina.Range["B7"].Value2);
             Assert.Equal(15d, nomina.Range["J7"].Value2);
-            Assert.Equal(new object[] { 7500d, 1200d, "SinTimbrar" }, new[] { "O7", "P7", "R7" }.Select(c => (object)nomina.Range[c].Value2));
-            Assert.Equal(new object[] { 6000d, 950d }, new[] { "O8", "P8" }.Select(c => (object)nomina.Range[c].Value2));
+            Assert.Equal(new object[] { 7500d, 1200d, "SinTimbrar" }, new[] { "O7", "P7", "R7" }.Select(c => nomina.Range[c].Value2));
+            Assert.Equal(new object[] { 6000d, 950d }, new[] { "O8", "P8" }.Select(c => nomina.Range[c].Value2));
             Assert.Equal(new[] { "7", "8" }, NominaController.globalListaNomina.Select(e => e.RowValueNomina));
             Assert.True(nomina.ProtectContents);
         }
@@ -304,7 +304,7 @@ namespace ExcelWorkbook1.Tests
             var periodicidad = Ui.Find<ComboBox>(form, "combo_Periodicidad");
             periodicidad.SelectedIndex = periodicidad.FindStringExact("Quincenal");
             Ui.Find<ComboBox>(form, "combo_TipoNomina").SelectedIndex = 0;
-            Ui.Find<Button>(form, "bnt_CapturarNomina").PerformClick();
+            Ui.Find<Button>(form, "btn_CapturarNomina").PerformClick();
             Ui.Find<DataGridView>(form, "grid_Nomina").Controls.OfType<CheckBox>().Single().Checked = true;
             Ui.Find<Button>(form, "btn_VisualizarTotales").PerformClick();
         }
