@@ -75,11 +75,11 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic Value2 { get => Read(false); set => Write(value); }
 
-        private object Read(bool value)
+        private object Read(bool asValue)
         {
-            if (r1 == r2 && c1 == c2) return ws.ValueOf(r1, c1, value);
+            if (r1 == r2 && c1 == c2) return ws.ValueOf(r1, c1, asValue);
             var array = Array.CreateInstance(typeof(object), new[] { RowCount, ColumnCount }, new[] { 1, 1 });
-            foreach (var (r, c) in Positions()) array.SetValue(ws.ValueOf(r, c, value), r - r1 + 1, c - c1 + 1);
+            foreach (var (r, c) in Positions()) array.SetValue(ws.ValueOf(r, c, asValue), r - r1 + 1, c - c1 + 1);
             return array;
         }
 
@@ -128,8 +128,7 @@ namespace Microsoft.Office.Interop.Excel
         public Comment AddComment(object Text = null)
         {
             if (Comment != null) throw Worksheet.Error("No se puede agregar un comentario a una celda que ya tiene uno.");
-            var cell = new RangeClass(ws, r1, c1, r1, c1);
-            ws.CheckWritable(cell);
+            ws.CheckWritable(new RangeClass(ws, r1, c1, r1, c1));
             ws.Get(r1, c1).Comment = Text as string ?? "";
             return Comment;
         }

@@ -47,13 +47,13 @@ namespace Microsoft.Office.Interop.Excel
         {
             get
             {
-                int rows = 1, columns = 1;
+                int lastRow = 1, lastColumn = 1;
                 foreach (var pair in cells.Where(p => p.Value.HasContent))
                 {
-                    rows = Math.Max(rows, (int)(pair.Key >> 16));
-                    columns = Math.Max(columns, (int)(pair.Key & 0xFFFF));
+                    lastRow = Math.Max(lastRow, (int)(pair.Key >> 16));
+                    lastColumn = Math.Max(lastColumn, (int)(pair.Key & 0xFFFF));
                 }
-                return new RangeClass(this, 1, 1, rows, columns);
+                return new RangeClass(this, 1, 1, lastRow, lastColumn);
             }
         }
 
