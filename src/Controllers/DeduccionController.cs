@@ -68,9 +68,9 @@ namespace ExcelWorkbook1.Controllers
 
             rangeDeducciones.Locked = false;
 
-            int rowCantPercepciones = rangeDeducciones.Rows.Count;
+            int rowCantDeducciones = rangeDeducciones.Rows.Count;
 
-            Range myRange = catalogos.Range["AB2", "AD" + rowCantPercepciones];
+            Range myRange = catalogos.Range["AB2", "AD" + rowCantDeducciones];
 
             for (int i = 2; i < myRange.Rows.Count + 1; i++)
             {
@@ -106,9 +106,9 @@ namespace ExcelWorkbook1.Controllers
 
             rangeDeducciones.Locked = false;
 
-            int rowCantPercepciones = rangeDeducciones.Rows.Count;
+            int rowCantDeducciones = rangeDeducciones.Rows.Count;
 
-            Range myRange = catalogos.Range["AB2", "AD" + rowCantPercepciones];
+            Range myRange = catalogos.Range["AB2", "AD" + rowCantDeducciones];
 
             for (int i = 2; i < myRange.Rows.Count + 1; i++)
             {
