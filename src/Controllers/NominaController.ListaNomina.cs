@@ -30,8 +30,8 @@ namespace ExcelWorkbook1.Controllers
                     // because it is also parsed as TipoDeduccion below.
                     var Clave = (rangoDeducciones.Columns.Cells[i] as Microsoft.Office.Interop.Excel.Range).Comment.Text();
 
-                    // The employee's cell is located by the row index within rangoDeducciones, not by a
-                    // fixed worksheet row.
+                    // The employee's cell is located by the row index within rangoDeducciones, not
+                    // by a fixed worksheet row.
                     if (rangoDeducciones.Cells[i][row].Value != null)
                     {
                         var deduccion = new NominaDeduccionesDeduccion();
